@@ -14,13 +14,13 @@ namespace CONF_IP
         {
             public byte[] si_ip_add;
             public byte[] si_mask;
-            public byte[] siGateway;
-            public byte[] siPrimaryDns;
-            public byte[] siSecondaryDns;
+            public byte[] si_gw;
+            public byte[] si_pd;
+            public byte[] si_sd;
             public byte[,] di_ip_add;
             public ushort[] di_udp_port_no;
             public ushort[] di_tcp_port_no;
-            public string[] diRfType;
+            public string[] di_rf_typ;
             public string[] si_set_cmd;
             public string[] di_set_cmd;
             public string[] set_cmd;
@@ -35,22 +35,22 @@ namespace CONF_IP
         {
             public string[] si_ip_add;
             public  string[] si_mask;
-            public  string[] siGatewayView;
-            public  string[] siPrimaryDnsView;
-            public  string[] siSecondaryDnsView;
-            public string rfZeroGroup;
-            public string rfOneGroup;
+            public  string[] si_gw;
+            public  string[] si_pd;
+            public  string[] si_sd;
+            public string rf_0_gr;
+            public string rf_1_gr;
             public string io_conf;
             public string[] di_name;
             public string[,] di_ip_add;
-            public string[] diTcpPortView;
-            public string[] diUdpPortView;
-            public string[] diRfTypeView;
+            public string[] di_tp;
+            public string[] di_up;
+            public string[] di_rf_typ;
         }
 
         public struct RadioConfig
         {
-            public byte groupNumber;
+            public byte gr_no;
             public byte[] di_add; 
             public byte[] di_port;
             public string[,] di_set_cmd;
@@ -58,16 +58,16 @@ namespace CONF_IP
 
         public struct RF_PARA
         {
-            public string channel;                                                    //項目名
+            public string chr;                                                    //項目名
             public string para;                                                       //値
             public string def_val;                                                    //読み込んだ時の表示値
             public string cmd;                                                        //ｺﾏﾝﾄﾞ
             /// <summary>
-            /// The first argument, chr, is stored in channel.
+            /// The first argument is stored in chr.
             /// </summary>
             public RF_PARA(string chr, string para, string def_val, string cmd)
             {
-                this.channel = chr;
+                this.chr = chr;
                 this.para = para;
                 this.def_val = def_val;
                 this.cmd = cmd;
@@ -77,18 +77,18 @@ namespace CONF_IP
         public struct RF_D_READ_PARA
         {
             public string headerChannel;
-            public string answerChannel;
+            public string ans_chr;
             public byte para_num;
             public string para;
-            public string channel;
+            public string chr;
             public string def_val;
             public RF_D_READ_PARA(string header, string answer, byte paraNum, string para, string channel, string defVal)
             {
                 this.headerChannel = header;
-                this.answerChannel = answer;
+                this.ans_chr = answer;
                 this.para_num = paraNum;
                 this.para = para;
-                this.channel = channel;
+                this.chr = channel;
                 this.def_val = defVal;
             }
         }

@@ -13,9 +13,6 @@ namespace CONF_IP
 {
     public partial class Form1 : Form
     {
-        int    UDP_PORT_NO   = 55000;
-        int    TCP_S_PORT_NO = 56000;
-        int    TCP_D_PORT_NO = 56001;
 
         UdpClient udpClient;
         IPEndPoint remoteEP;
@@ -30,13 +27,11 @@ namespace CONF_IP
         int io_cnct_pra = 0;
         int io_cnct_pra_n = 0;
 
-        byte[] tx_buff = new byte[147394];
 
         static int query_no = 0;
 
         int io_chg_ok = 0;
 
-        byte[] tx_temp = new byte[TX_SIZE];
 
         int txrx_cnt;
 
@@ -48,16 +43,11 @@ namespace CONF_IP
             "*** BTIP A 08.70 ***\r\n" +
             ">ID?";
 
-        CONF[] conf_data = new CONF[5];
-        CONF_VIEW[] conf_view = new CONF_VIEW[5];
         string[] rf_set_cmd = new string[24];
 
-        Encoding ecUni = Encoding.GetEncoding("utf-16");
-        Encoding ecSjis = Encoding.GetEncoding("shift-jis");
 
         string[] set_ad_no_list = new string[] { "0", "1", "2", "3", "4" };
-        string[] set_gr_add_list = new string[] { "OFF", "ON" };
-        string[] set_gr_io_list = new string[] { "OFF", "ユニット　00", "ユニット　01", "ユニット　02", "ユニット　03", "ユニット　04" };
+        public string[] set_gr_io_list = new string[] { "OFF", "ユニット　00", "ユニット　01", "ユニット　02", "ユニット　03", "ユニット　04" };
         string[] set_cb_ch_class = new string[] { "単信Ｌ", "単信Ｂ", "中継ＬＡ", "中継ＬＢ", "中継ＢＡ", "中継ＢＢ" };
 
         string[,] tb_de_ip = new string[,] {
@@ -69,7 +59,6 @@ namespace CONF_IP
         };
 
         string[] dummy_cb_r0 = new string[] { "OFF", "OFF", "OFF", "OFF", "OFF" };
-        string[] dummy_cb_type = new string[] { "外付け", "外付け", "外付け", "外付け", "外付け" };
         string[] u_name_list = new string[] { "ユニット　00", "ユニット　01", "ユニット　02", "ユニット　03", "ユニット　04" };
 
         RF_PARA[] rf_para = new RF_PARA[] {
@@ -119,7 +108,6 @@ namespace CONF_IP
         int AD_R_MGF = 20;
         int AD_R_MNF = 21;
 
-        exchg chr_exchg = new exchg();
 
         RF_D_READ_PARA[] g_str_rf_d_para = new RF_D_READ_PARA[] {
             new RF_D_READ_PARA("CH", "CH ", 2, null, "D_CH_D=", "01"),
@@ -183,76 +171,38 @@ namespace CONF_IP
 
         string[, ,] DigitalRfParameterValues = new string[RF_D_PARA_NUM, 5, 1];
 
-        string[,] ChannelValues = new string[5, 1];
-        string[,] cb_ch_class = new string[5, 1];
-        string[,] cb_tone = new string[5, 1];
-        string[,] VolumeValues = new string[5, 1];
-        string[,] cb_sql = new string[5, 1];
-        string[,] cb_comp = new string[5, 1];
-        string[,] ScramblerValues = new string[5, 1];
-        string[,] cb_power = new string[5, 1];
-        string[,] WhoValues = new string[5, 1];
-        string[,] VersionValues = new string[5, 1];
-        string[,] RfGroupChangeValues = new string[5, 1];
-        string[,] RfToneExtValues = new string[5, 1];
-        string[,] RfDcsChangeValues = new string[5, 1];
-        string[,] RfDcsValues = new string[5, 1];
-        string[,] RfScramblerFlagValues = new string[5, 1];
-        string[,] RfMicGainValues = new string[5, 1];
-        string[,] RfAgcValues = new string[5, 1];
-        string[,] cb_R_AGCT = new string[5, 1];
-        string[,] RfAlarmValues = new string[5, 1];
-        string[,] RfHangUpValues = new string[5, 1];
-        string[,] RfAtrValues = new string[5, 1];
-        string[,] cb_R_SILENT = new string[5, 1];
-        string[,] RfMicGainFixedValues = new string[5, 1];
-        string[,] RfManufacturerValues = new string[5, 1];
 
-        string[,] siIpTexts = new string[5, 4];
-        string[,] siMaskTexts = new string[5, 4];
-        string[,] siGatewayTexts = new string[5, 4];
-        string[,] siPrimaryDnsTexts = new string[5, 4];
-        string[,] siSecondaryDnsTexts = new string[5, 4];
 
-        string[,] DigitalChannelValues = new string[5, 1];
-        string[,] DigitalVolumeValues = new string[5, 1];
-        string[,] cb_D_sql = new string[5, 1];
-        string[,] DigitalMicGainValues = new string[5, 1];
-        string[,] cb_D_power = new string[5, 1];
-        string[,] tb_D_who = new string[5, 1];
-        string[,] tb_D_ver = new string[5, 1];
-        string[,] UserCodeValues = new string[5, 4];
-        string[,] ScramblerCodeValues = new string[5, 4];
 
-        string[,] def_si_ip = new string[,] {
+        public string[,] def_si_ip = new string[,] {
             { "192", "168", "0", "1" },
             { "192", "168", "0", "2" },
             { "192", "168", "0", "3" },
             { "192", "168", "0", "4" },
             { "192", "168", "0", "5" },
         };
-        string[,] def_si_mk = new string[,] {
+        public string[,] def_si_mk = new string[,] {
             { "255", "255", "255", "0" },
             { "255", "255", "255", "0" },
             { "255", "255", "255", "0" },
             { "255", "255", "255", "0" },
             { "255", "255", "255", "0" },
         };
-        string[,] def_si_gw = new string[,] {
+        public string[,] def_si_gw = new string[,] {
             { "192", "168", "0", "254" },
             { "192", "168", "0", "254" },
             { "192", "168", "0", "254" },
             { "192", "168", "0", "254" },
             { "192", "168", "0", "254" },
         };
-        string[,] def_si_pd = new string[,] {
+        public string[,] def_si_pd = new string[,] {
             { "192", "168", "1", "1" },
             { "192", "168", "1", "1" },
             { "192", "168", "1", "1" },
             { "192", "168", "1", "1" },
             { "192", "168", "1", "1" },
         };
-        string[,] def_si_sd = new string[,] {
+        public string[,] def_si_sd = new string[,] {
             { "192", "168", "1", "2" },
             { "192", "168", "1", "2" },
             { "192", "168", "1", "2" },
@@ -260,16 +210,6 @@ namespace CONF_IP
             { "192", "168", "1", "2" },
         };
 
-        TextBox[] DestIpTextBoxes;
-        TextBox[,] tb_si_ip_view;
-        ComboBox[] ioComboBoxes;
-        ComboBox[] cb_type;
-        TextBox[] tb_u_name;
-        Label[] lb_u_no;
-        CheckBox[] chb_net;
-        CheckBox[] chb_link;
-        CheckBox[] chb_rf;
-        CheckBox[] chb_lk_info;
 
         public Form1()
         {

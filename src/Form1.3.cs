@@ -215,7 +215,7 @@ namespace CONF_IP
 			string rf_num ;
 			// The connection kind decides which login check applies. Over the network only the
 			// IP_CON state is refused here, and any other mode falls through and sends.
-			if ( MODE_CON == ConnectionKind.NONE )
+			if ( MODE_CON == ConnectionKind.IDLE )
 			{
 				MessageBox.Show("シリアルポートまたはネットに接続してください") ;
 				return ;
@@ -576,10 +576,10 @@ namespace CONF_IP
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "COMP" + comp + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCR" + scr + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "POWER" + pw + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "TONEM" + chr_exchg.TnEx_St2St(RfToneExtValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCRF" + chr_exchg.ScrF_St2St(RfScramblerFlagValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "GROUP" + chr_exchg.TnEx_St2St(RfGroupChangeValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "DCX" + chr_exchg.TnEx_St2St(RfDcsChangeValues[conf_no, RfIndex]) + RfDcsValues[conf_no, RfIndex] + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "TONEM" + chr_exchg.ToneExStateToCode(RfToneExtValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCRF" + chr_exchg.ScrambleFrequencyToCode(RfScramblerFlagValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "GROUP" + chr_exchg.ToneExStateToCode(RfGroupChangeValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "DCX" + chr_exchg.ToneExStateToCode(RfDcsChangeValues[conf_no, RfIndex]) + RfDcsValues[conf_no, RfIndex] + "\r" ;
 
 				// This slot is filled outside the cmd_no += 1 chain, so the increment must stay.
 				// Otherwise the MG line would overwrite the DCX command.
@@ -593,12 +593,12 @@ namespace CONF_IP
 					rf_set_cmd[ cmd_no ] = rf_prfx + "MGF" + RfMicGainFixedValues[conf_no, RfIndex] + "\r" ;
 				}
 
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGCT" + chr_exchg.AgcT_St2St(cb_R_AGCT[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGC" + chr_exchg.TnEx_St2St(RfAgcValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "HUP" + chr_exchg.Hup_St2St(RfHangUpValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ALM" + chr_exchg.TnEx_St2St(RfAlarmValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ATR" + chr_exchg.TnEx_St2St(RfAtrValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SILENT" + chr_exchg.TnEx_St2St(cb_R_SILENT[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGCT" + chr_exchg.AgcTimeStateToCode(cb_R_AGCT[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGC" + chr_exchg.ToneExStateToCode(RfAgcValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "HUP" + chr_exchg.HangUpStateToCode(RfHangUpValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ALM" + chr_exchg.ToneExStateToCode(RfAlarmValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ATR" + chr_exchg.ToneExStateToCode(RfAtrValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SILENT" + chr_exchg.ToneExStateToCode(cb_R_SILENT[conf_no, RfIndex]) + "\r" ;
 				// cmd_no is the last filled index, so the count is one more than it, which gives
 				// 21 commands here.
 				cmnd_line_num = cmd_no + 1 ;

@@ -109,10 +109,10 @@ namespace CONF_IP
             /* SI,グループ,入出力設定 */
             for (i = 0; i < 5; i++)
             {
-                gr_r_array[0, i] = chr_exchg.Gr_St2Nu(dummy_cb_r0[i]);
-                io_array[i] = chr_exchg.Gr_St2Nu(ioComboBoxes[i].Text);
-                gr_r_array_s[0, i] = chr_exchg.Gr_St2St(dummy_cb_r0[i]);
-                io_array_s[i] = chr_exchg.Gr_St2St(ioComboBoxes[i].Text);
+                gr_r_array[0, i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
+                io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
+                gr_r_array_s[0, i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
+                io_array_s[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
             }
             
             /* SI Config check */

@@ -87,10 +87,10 @@ public partial class Form1:Form
 
 //		------共通の配列作成------
 		for(i=0;i<5;i++){
-			ebi[0,i] = chr_exchg.Gr_St2Nu(dummy_cb_r0[i]);
-			dummy[i] = chr_exchg.Gr_St2Nu(ioComboBoxes[i].Text);
-			ebi2[0,i] = chr_exchg.Gr_St2St(dummy_cb_r0[i]);
-			dummy2[i] = chr_exchg.Gr_St2St(ioComboBoxes[i].Text);
+			ebi[0,i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
+			dummy[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
+			ebi2[0,i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
+			dummy2[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
 		}
 		byte[,,] dummy3 = new byte[1,1,5];
 

@@ -43,7 +43,7 @@ namespace CONF_IP
                   {
                  // The radio type is converted here for linked slots only. Empty slots get their
                  // fixed label above instead.
-                 conf_view[conf_st].di_rf_typ[no]= chr_exchg.Rf_typ_St2St(conf_view[conf_st].di_rf_typ[no]);
+                 conf_view[conf_st].di_rf_typ[no]= chr_exchg.RfTypeStateToText(conf_view[conf_st].di_rf_typ[no]);
                  // The peer address is compared with every other unit's own address (units 0-4),
                  // and the unit being shown is skipped. Convert.ToByte throws on text that is not
                  // a number from 0 to 255.
@@ -131,7 +131,7 @@ namespace CONF_IP
         {
                 Form4 form4 = new Form4(this);
                 //	現在のインスタンスを渡す 
-                form4.f1 = this;
+                form4.MainForm = this;
 
                 //	form4をモーダルダイアログで表示する
                 form4.ShowDialog(this);

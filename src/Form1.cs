@@ -65,9 +65,9 @@ namespace CONF_IP
         /// gives 1.
         /// </summary>
         private UInt16 chk_sum;
-        private sts_mode MODE = sts_mode.SELECT_MODE;
+        private sts_mode MODE = sts_mode.IDLE;
         private ConnectionKind MODE_CON = ConnectionKind.IDLE;
-        private mode_conf MODE_CONF = mode_conf.SYSTEM_CONF;
+        private mode_conf MODE_CONF = mode_conf.IDLE;
         string rx_buff = " ";
         /// <summary>
         /// Each version string starts as a single full-width space rather than being left null, so
@@ -76,7 +76,6 @@ namespace CONF_IP
         string softwareVersion = "　";
         string firmwareVersion = "　";
         string bootVersion = "　";
-        string start_comment = "　";
         public CONF[] conf_data = new CONF[CONF_NUM];
         public CONF_VIEW[] conf_view = new CONF_VIEW[CONF_NUM];
         public int cmnd_line_num;
@@ -86,7 +85,6 @@ namespace CONF_IP
         public string RfType;
 
         // 無線機制御
-        string[] rf_set_cmd = new string[RF_NUM];
         public string rf_read_string = "";
         public string rf_read_who = "";
         public string rf_read_vr = "";
@@ -99,25 +97,6 @@ namespace CONF_IP
         /// </summary>
         Encoding ecSjis = Encoding.GetEncoding("Shift_JIS");
         public string des_ip_ad = " ";
-        /// <summary>
-        /// Sixteen entries, so the index runs from 0 to 15 and entry i names group i.
-        /// </summary>
-        public string[] set_ad_no_list = new string[] { "グループ00", 
-                                                         "グループ01", 
-                                                         "グループ02", 
-                                                         "グループ03", 
-                                                         "グループ04", 
-                                                         "グループ05", 
-                                                         "グループ06", 
-                                                         "グループ07", 
-                                                         "グループ08", 
-                                                         "グループ09", 
-                                                         "グループ10", 
-                                                         "グループ11", 
-                                                         "グループ12", 
-                                                         "グループ13", 
-                                                         "グループ14", 
-                                                         "グループ15"};
 
         /// <summary>
         /// Numbering starts at 01, so index i refers to group i + 1. This is one lower than the
@@ -130,144 +109,25 @@ namespace CONF_IP
                                                          "グループ05"};
         
 
-        /// <summary>
-        /// This list and set_cb_io_list hold the same entries but are separate arrays, so editing
-        /// one leaves the other unchanged.
-        /// </summary>
-        public string[] set_gr_io_list = new string[] { "LINE_N:1", 
-                                                        "LINE_N:2", 
-                                                        "LINE_N:3", 
-                                                        "LINE_N:4", 
-                                                        "LINE_N:5",
-                                                        "RF_N:D10",
-                                                        "RF_N:D10IP",
-                                                        "RF_N:D50",
-                                                        "RF_N:D100",
-                                                        "RF_N:80NP"};
-        /// <summary>
-        /// Five channel classes, indexed from 0 to 4.
-        /// </summary>
-        public string[] set_cb_ch_class = new string[] { "通常Ch", 
-                                                         "UL通常", 
-                                                         "UL断話", 
-                                                         "UL優先",
-                                                         "UL緊急"};
 
-        /// <summary>
-        /// Each row holds the four octet strings of one group's destination address.
-        /// </summary>
-        public string[,] tb_de_ip = new string[GR_NUM_MAX, 4]; 
-        /// <summary>
-        /// Three link modes, so a selection index must be between 0 and 2.
-        /// </summary>
-        string[] dummy_cb_r0 = new string[3] { "パケット切替", "１回線リンク", "常時リンク" };
         /// <summary>
         /// Four unit types, indexed from 0 to 3.
         /// </summary>
         string[] dummy_cb_type = new string[4] { "D10", "D10 IP", "D50", "D50 IP" };
         int comport_num;
-        /// <summary>
-        /// One name per group row, indexed in the same order as tb_u_name.
-        /// </summary>
-        public string[] u_name_list = new string[GR_NUM_MAX]; 
         public int pb_num = 0;
         public string g_rf_def_tb_who = "";
         public string g_rf_def_tb_ver = "";
-        /// <summary>
-        /// With RF_NUM equal to 1, this array has a single slot.
-        /// </summary>
-        public RF_PARA[] rf_para = new RF_PARA[RF_NUM];
         /// <summary>
         /// Register addresses and field selectors. Every int field defaults to 0 until it is
         /// assigned, so any use before setup refers to address 0.
         /// </summary>
         public int AD_CH_TYPE;
-        public int AD_CH;
-        public int AD_TONE;
-        public int AD_VOL;
-        public int AD_SQL;
-        public int AD_COMP;
-        public int AD_SCR;
-        public int AD_POWER;
-        public int AD_R_GR_CHG;
-        public int AD_R_TN_EXT;
-        public int AD_R_DCS_CHG;
-        public int AD_R_DCS;
-        public int AD_R_SCRF;
-        public int AD_R_MG;
-        public int AD_R_AGC;
-        public int AD_R_AGCT;
-        public int AD_R_ALM;
-        public int AD_R_HUP;
-        public int AD_R_ATR;
-        public int AD_R_SILENT;
-        public int AD_R_MGF;
-        public int AD_R_MNF;
         private exchg chr_exchg = new exchg();
         public string al_set_cmd;
         public string pb_rf_class;
 
-        /// <summary>
-        /// One read-parameter record per radio. With RF_NUM equal to 1, index 0 is the only valid
-        /// index.
-        /// </summary>
-        public RF_D_READ_PARA[] g_str_rf_d_para = new RF_D_READ_PARA[RF_NUM];
-        /// <summary>
-        /// The digital-radio parameter addresses also start at 0 until they are assigned.
-        /// </summary>
-        public int ChannelAddress;
-        public int UserCodeAddress;
-        public int ScramblerCodeAddress;
-        public int PR_AD_TC;
-        public int PR_AD_SD;
-        public int PR_AD_SG;
-        public int PR_AD_DD;
-        public int PR_AD_DG;
-        public int PR_AD_CC;
-        public int PR_AD_PC;
-        public int PR_AD_GC;
-        public int PR_AD_AC;
-        public int PR_AD_PS;
-        public int PR_AD_BP;
-        public int PR_AD_BL;
-        public int MicGainAddress;
-        public int PR_AD_EP;
-        public int SquelchAddress;
-        public int PowerAddress;
-        public int VolumeAddress;
-        public int PR_AD_TA;
-        public int PR_AD_PB;
-        public int PR_AD_PT;
-        public int PR_AD_ME;
-        public int PR_AD_MV;
-        public int PR_AD_TL;
-        public int PR_AD_TR;
-        public int PR_AD_UT;
 
-        /// <summary>
-        /// The initializer must supply exactly CONF_NUM blocks of RF_NUM rows of RF_D_PARA_NUM
-        /// strings (5 x 1 x 28). Changing any of those constants without reshaping this literal is
-        /// a compile error.
-        /// </summary>
-        string[,,] DigitalRfParameterValues = new string[CONF_NUM,RF_NUM, RF_D_PARA_NUM]
-                               {
-                                   { 
-                                       {"1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1",}
-                                   },
-                                   { 
-                                       {"1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1",}
-                                   },
-                                   { 
-                                       {"1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1",}
-                                   },
-                                   { 
-                                       {"1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1",}
-                                   },
-                                   { 
-                                       {"1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1","1",}
-                                   },
-                                   
-                               };
         /// <summary>
         /// These are control arrays, so every slot is null until it is filled from the matching
         /// designer controls. Indexing into one before that happens throws NullReferenceException.
@@ -353,15 +213,6 @@ namespace CONF_IP
         public string[,] UserCodeValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] ScramblerCodeValues = new string[CONF_NUM, GR_NUM_MAX];
 
-        /// <summary>
-        /// Default network values for each configuration and group, in the same layout as the si…
-        /// tables.
-        /// </summary>
-        public string[,] def_si_ip = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] def_si_mk = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] def_si_gw = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] def_si_pd = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] def_si_sd = new string[CONF_NUM, GR_NUM_MAX];
         /// <summary>
         /// Each slot must be paired with the matching tb_des_ip_… and row controls before it is
         /// used, and stays null until then.

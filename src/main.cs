@@ -42,7 +42,7 @@ internal enum TransferState
 internal enum mode_conf
 {
     IDLE = 0
-    , Si
+    , SI
     , DI
     , RF
 }
