@@ -41,6 +41,7 @@ namespace CONF_IP
                 ctl[i].Text = tbl[i][set_u_no, 0];
                 // 読込後に登録するので、表示だけでは変更扱いにならない
                 ctl[i].TextChanged += new EventHandler(RF_TextChanged);
+                if (ctl[i] is ComboBox) ((ComboBox)ctl[i]).SelectedIndexChanged += new EventHandler(RF_TextChanged);
             }
         }
 
