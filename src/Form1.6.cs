@@ -466,9 +466,7 @@ namespace CONF_IP
 			    MODE = sts_mode.IDLE;
 			    return;
 		    }
-		    // Read with Encoding.Default, while saving uses shift_jis; the two match only on a
-		    // system whose ANSI code page is Japanese.
-		    StreamReader file = new StreamReader(fn, Encoding.Default);
+		    StreamReader file = new StreamReader(fn, Encoding.GetEncoding("shift_jis"));
 		    string data = file.ReadToEnd();
 		    file.Close();
 		

@@ -38,6 +38,7 @@ namespace UnitStub
         public readonly List<string> Received = new List<string>();
 
         readonly TcpListener listener;
+        TcpClient session;
 
         public Unit(int port, bool digital)
         {
@@ -68,6 +69,13 @@ namespace UnitStub
             listener.Stop();
         }
 
+        /// <summary>Drops the line, as a unit that is switched off does.</summary>
+        public void Drop()
+        {
+            TcpClient client = session;
+            if (client != null) client.Close();
+        }
+
         public void Run()
         {
             listener.Start();
@@ -82,6 +90,7 @@ namespace UnitStub
                 try { client = listener.AcceptTcpClient(); }
                 catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
+                session = client;
                 using (client)
                 {
                     try { Session(client.GetStream()); }

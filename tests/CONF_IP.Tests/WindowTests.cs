@@ -30,12 +30,12 @@ namespace CONF_IP.Tests
             {
                 ui.Do(() => ui.Main.cb_gr_str.SelectedIndex = 2);   // 4 units
                 Assert.Equal(new object[] { "0", "1", "2", "3" }, ui.Get(() => ui.Main.DestinationIpComboBox.Items.Cast<object>().ToArray()));
-                Assert.True(ui.Get(() => ui.Main.tb_U_NAME_3.Visible));
-                Assert.False(ui.Get(() => ui.Main.tb_U_NAME_4.Visible));
+                ui.Expect(true, () => ui.Main.tb_U_NAME_3.Visible);
+                ui.Expect(false, () => ui.Main.tb_U_NAME_4.Visible);
                 ui.Do(() => ui.Main.DestinationIpComboBox.SelectedIndex = 3);
                 Assert.Equal("4", ui.Find<TextBox>("tb_des_ip_3").Text);   // 192.168.0.4
-                Assert.True(ui.Get(() => ui.Main.tb_U_NAME_3.Enabled));
-                Assert.False(ui.Get(() => ui.Main.tb_U_NAME_0.Enabled));
+                ui.Expect(true, () => ui.Main.tb_U_NAME_3.Enabled);
+                ui.Expect(false, () => ui.Main.tb_U_NAME_0.Enabled);
             }
         }
 
@@ -54,14 +54,14 @@ namespace CONF_IP.Tests
                 Ui.Close(form2);
                 Assert.Equal("プロパティが変更されています。\n変更を保存しますか？", Ui.Answer(DialogResult.Yes));
                 Assert.Equal("IPアドレス設定範囲外です。", Ui.Answer());
-                Assert.Equal("192", ui.Get(() => ui.Main.siIpTexts[1, 0]));
+                ui.Expect("192", () => ui.Main.siIpTexts[1, 0]);
 
                 form2.Invoke((MethodInvoker)(() => { Ui.Find<TextBox>(form2, "F2_tb_IP_0").Text = "192"; ip3.Text = "22"; }));
                 Ui.Close(form2);
                 Ui.Answer(DialogResult.Yes);
-                Assert.Equal("22", ui.Get(() => ui.Main.siIpTexts[1, 3]));
+                ui.Expect("22", () => ui.Main.siIpTexts[1, 3]);
                 Assert.Equal("22", ui.Find<TextBox>("tb_1_IP_3").Text);
-                Assert.True(ui.Get(() => ui.Main.chb_NET_1.Checked));
+                ui.Expect(true, () => ui.Main.chb_NET_1.Checked);
             }
         }
 
@@ -78,14 +78,14 @@ namespace CONF_IP.Tests
                 Ui.Close(form4);
                 Assert.Equal("プロパティが変更されています。\n変更を保存しますか？", Ui.Answer(DialogResult.Yes));
                 Assert.Equal("入出力端子設定エラーです。", Ui.Answer());
-                Assert.Equal("OFF", ui.Get(() => ui.Main.cb_IO_0.Text));
+                ui.Expect("OFF", () => ui.Main.cb_IO_0.Text);
 
                 form4.Invoke((MethodInvoker)(() => io1.Text = "ユニット　00"));
                 Ui.Close(form4);
                 Ui.Answer(DialogResult.Yes);
-                Assert.Equal("ユニット　01", ui.Get(() => ui.Main.cb_IO_0.Text));
-                Assert.Equal("ユニット　00", ui.Get(() => ui.Main.cb_IO_1.Text));
-                Assert.True(ui.Get(() => ui.Main.chb_LK_0.Checked));
+                ui.Expect("ユニット　01", () => ui.Main.cb_IO_0.Text);
+                ui.Expect("ユニット　00", () => ui.Main.cb_IO_1.Text);
+                ui.Expect(true, () => ui.Main.chb_LK_0.Checked);
             }
         }
 
@@ -103,8 +103,8 @@ namespace CONF_IP.Tests
                 form3.Invoke((MethodInvoker)(() => hup.Text = "1.0秒"));
                 Ui.Close(form3);
                 Assert.Equal("プロパティが変更されています。\n変更を保存しますか？", Ui.Answer(DialogResult.Yes));
-                Assert.Equal("1.0秒", ui.Get(() => ui.Main.RfHangUpValues[0, 0]));
-                Assert.True(ui.Get(() => ui.Main.chb_RF_0.Checked));
+                ui.Expect("1.0秒", () => ui.Main.RfHangUpValues[0, 0]);
+                ui.Expect(true, () => ui.Main.chb_RF_0.Checked);
             }
         }
 
@@ -122,8 +122,8 @@ namespace CONF_IP.Tests
                 form6.Invoke((MethodInvoker)(() => power.Text = "5W"));
                 Ui.Close(form6);
                 Ui.Answer(DialogResult.Yes);
-                Assert.Equal("5W", ui.Get(() => ui.Main.cb_D_power[0, 0]));
-                Assert.True(ui.Get(() => ui.Main.chb_RF_0.Checked));
+                ui.Expect("5W", () => ui.Main.cb_D_power[0, 0]);
+                ui.Expect(true, () => ui.Main.chb_RF_0.Checked);
             }
         }
 
