@@ -262,5 +262,20 @@ namespace CONF_IP.Tests
                 Assert.DoesNotContain(unit.Received, c => c.StartsWith("rp "));
             });
         }
+    
+        [Fact]
+        public void Exit_asks_to_save_and_resets_a_connected_unit()
+        {
+            Run(false, (ui, unit) =>
+            {
+                ui.Main.BeginInvoke((Action)ui.Main.Close);
+                Assert.Equal("設定を保存しますか？", Ui.Answer(DialogResult.No));
+                WaitReceived(unit, "reset");
+                for (int waited = 0; waited < 10000 && !ui.Main.IsDisposed; waited += 50)
+                    Thread.Sleep(50);
+                Assert.True(ui.Main.IsDisposed);
+                Ui.SweepDisconnectNotices();
+            }, false);
+        }
     }
 }

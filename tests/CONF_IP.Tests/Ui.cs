@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -125,6 +126,14 @@ namespace CONF_IP.Tests
             return (T)WaitForm(f => f is T);
         }
 
+        public static bool WaitFile(string path)
+        {
+            for (int waited = 0; waited < 10000 && !(File.Exists(path) && new FileInfo(path).Length > 0); waited += 50)
+                Thread.Sleep(50);
+            Thread.Sleep(200);
+            return File.Exists(path);
+        }
+
         /// <summary>The open windows of all threads; the list may change while it is copied.</summary>
         static Form[] OpenForms()
         {
@@ -175,6 +184,7 @@ namespace CONF_IP.Tests
         /// <summary>Closes the main window, answering No to its save question.</summary>
         public void Dispose()
         {
+            if (Main.IsDisposed) return;
             // a dialog that is still closing keeps the main window from closing
             for (int waited = 0; waited < 10000 && OpenForms().Any(f => !(f is Form1) && !IsBox(f)); waited += 20)
                 Thread.Sleep(20);
