@@ -305,8 +305,8 @@ namespace CONF_IP
 			{
 				try
 				{
-					SendStringData(rf_set_cmd[cmnd_tx_num]);
 					MODE = sts_mode.IP_RF_READ;
+					SendStringData(rf_set_cmd[cmnd_tx_num]);
 				}
 				catch(Exception gg)
 				{
@@ -611,9 +611,9 @@ namespace CONF_IP
 			// still moves to IP_RF_SET, and the method returns before setting the status text.
 			if(MODE == sts_mode.IP_LOGIN)
 			{
-				SendStringData(rf_set_cmd[cmnd_tx_num]);
 				MODE_CONF = mode_conf.RF;
 				MODE = sts_mode.IP_RF_SET;
+				SendStringData(rf_set_cmd[cmnd_tx_num]);
 				return ;
 			}
 			else

@@ -651,9 +651,9 @@ namespace CONF_IP
                 // On a network link only the first command is sent here; the mode switch to
                 // IP_CONFSET lets later replies drive the remaining commands, counted by
                 // cmnd_tx_num.
-                SendStringData(conf_data[conf_no].set_cmd[cmnd_tx_num]);
                 MODE_CONF = mode_conf.DI;
                 MODE = sts_mode.IP_CONFSET;
+                SendStringData(conf_data[conf_no].set_cmd[cmnd_tx_num]);
             }
             else
             {

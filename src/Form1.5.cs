@@ -233,9 +233,9 @@ public partial class Form1:Form
 
 		if(MODE == sts_mode.IP_LOGIN){
 			// 送信
-			SendStringData(conf_data[conf_no].set_cmd[cmnd_tx_num]);
 			MODE_CONF = mode_conf.SI;
 			MODE = sts_mode.IP_CONFSET;
+			SendStringData(conf_data[conf_no].set_cmd[cmnd_tx_num]);
 			return;
 		}
 

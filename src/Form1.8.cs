@@ -206,12 +206,12 @@ namespace CONF_IP
                     }
 
                    
-                    // The mode is set after the first line is sent over TCP. On serial it is set
-                    // before sending, so that a reply arriving quickly is handled in DI_CONFREAD.
+                    // The mode is set before the first line is sent, so that a reply arriving
+                    // quickly is handled in IP_DI_CONFREAD or DI_CONFREAD.
                     if( MODE == sts_mode.IP_LOGIN)     // TCP/IPの場合
                     {
-				    SendStringData( conf_data[conf_no].set_cmd[cmnd_tx_num] );    // 1行送信
                     MODE = sts_mode.IP_DI_CONFREAD;
+				    SendStringData( conf_data[conf_no].set_cmd[cmnd_tx_num] );    // 1行送信
                     }
                     else
                     {
