@@ -36,16 +36,7 @@ namespace CONF_IP
                 f1.RfGroupChangeValues, f1.RfToneExtValues, f1.RfDcsChangeValues, f1.RfDcsValues, f1.RfScramblerFlagValues, f1.RfMicGainValues, f1.RfAgcValues, f1.cb_R_AGCT,
                 f1.RfAlarmValues, f1.RfHangUpValues, f1.RfAtrValues, f1.cb_R_SILENT, f1.RfMicGainFixedValues, f1.RfManufacturerValues, f1.WhoValues, f1.VersionValues
             };
-            set_u_no = Convert.ToByte(f1.DestinationIpComboBox.Text);
-            F3_tb_U_NO.Text = f1.DestinationIpComboBox.Text;
-            F3_tb_U_NAME.Text = f1.tb_u_name[set_u_no].Text;
-            for (int i = 0; i < ctl.Length; i++)
-            {
-                ctl[i].Text = tbl[i][set_u_no, 0];
-                // 読込後に登録するので、表示だけでは変更扱いにならない
-                ctl[i].TextChanged += new EventHandler(RF_TextChanged);
-                if (ctl[i] is ComboBox) ((ComboBox)ctl[i]).SelectedIndexChanged += new EventHandler(RF_TextChanged);
-            }
+            set_u_no = Form3.ShowValues(f1, ctl, tbl, F3_tb_U_NO, F3_tb_U_NAME, RF_TextChanged);
         }
 
         private void RF_TextChanged(object sender, EventArgs e)
@@ -53,33 +44,53 @@ namespace CONF_IP
             TEXT_RF_EVENT = true;
         }
 
-        /// <summary>
-        /// On Yes the values are written back and the unit's RF box is ticked; No closes without
-        /// writing; Cancel keeps the dialog open.
-        /// </summary>
         private void Form3_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (TEXT_RF_EVENT)
-            {
-                DialogResult diares = MessageBox.Show(
-                    "プロパティが変更されています。\n変更を保存しますか？", "無線機プロパティ終了",
-                      MessageBoxButtons.YesNoCancel,
-                      MessageBoxIcon.Exclamation,
-                      MessageBoxDefaultButton.Button1);
+            if (TEXT_RF_EVENT) Form3.AskToSave(e, f1, ctl, tbl, set_u_no);
+        }
 
-                if (diares == DialogResult.Yes)
+        /// <summary>
+        /// Shows the selected unit's values; the handler, hooked after them, marks later edits.
+        /// Returns the unit number.
+        /// </summary>
+        internal static int ShowValues(Form1 f1, Control[] ctl, string[][,] tbl, TextBox u_no, TextBox u_name, EventHandler changed)
+        {
+            int unit = Convert.ToByte(f1.DestinationIpComboBox.Text);
+            u_no.Text = f1.DestinationIpComboBox.Text;
+            u_name.Text = f1.tb_u_name[unit].Text;
+            for (int i = 0; i < ctl.Length; i++)
+            {
+                ctl[i].Text = tbl[i][unit, 0];
+                ctl[i].TextChanged += changed;
+                if (ctl[i] is ComboBox) ((ComboBox)ctl[i]).SelectedIndexChanged += changed;
+            }
+            return unit;
+        }
+
+        /// <summary>
+        /// Asks whether to save the edits: Yes writes the values back and ticks the unit's RF box;
+        /// No closes without writing; Cancel keeps the dialog open.
+        /// </summary>
+        internal static void AskToSave(FormClosingEventArgs e, Form1 f1, Control[] ctl, string[][,] tbl, int unit)
+        {
+            DialogResult diares = MessageBox.Show(
+                "プロパティが変更されています。\n変更を保存しますか？", "無線機プロパティ終了",
+                  MessageBoxButtons.YesNoCancel,
+                  MessageBoxIcon.Exclamation,
+                  MessageBoxDefaultButton.Button1);
+
+            if (diares == DialogResult.Yes)
+            {
+                // WHO と VER は読込専用なので書き戻さない
+                for (int i = 0; i < ctl.Length - 2; i++)
                 {
-                    // WHO と VER は読込専用なので書き戻さない
-                    for (int i = 0; i < ctl.Length - 2; i++)
-                    {
-                        tbl[i][set_u_no, 0] = ctl[i].Text;
-                    }
-                    f1.chb_rf[set_u_no].Checked = true;
+                    tbl[i][unit, 0] = ctl[i].Text;
                 }
-                else if (diares == DialogResult.Cancel)
-                {
-                    e.Cancel = true;
-                }
+                f1.chb_rf[unit].Checked = true;
+            }
+            else if (diares == DialogResult.Cancel)
+            {
+                e.Cancel = true;
             }
         }
     }

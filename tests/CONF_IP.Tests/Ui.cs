@@ -171,10 +171,13 @@ namespace CONF_IP.Tests
         /// </summary>
         public static void Close(Form form)
         {
+            bool closing = false;
+            // Closing is raised just before FormClosing, whose question may take a while to show
+            form.Invoke((MethodInvoker)(() => form.Closing += (s, e) => closing = true));
             for (int waited = 0; waited < 10000; waited += 20)
             {
                 // a close that arrives while the dialog is still opening is lost, so it is sent again
-                if (waited % 1000 == 0) form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
+                if (!closing && waited % 1000 == 0) form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
                 Thread.Sleep(20);
                 Form[] open = OpenForms();
                 if (!open.Contains(form) || open.Any(IsBox)) return;
@@ -186,7 +189,7 @@ namespace CONF_IP.Tests
         {
             if (Main.IsDisposed) return;
             // a dialog that is still closing keeps the main window from closing
-            for (int waited = 0; waited < 10000 && OpenForms().Any(f => !(f is Form1) && !IsBox(f)); waited += 20)
+            for (int waited = 0; waited < 10000 && OpenForms().Any(f => f.Owner == Main); waited += 20)
                 Thread.Sleep(20);
             Main.BeginInvoke((Action)Main.Close);
             // a box a failed test left open is answered first
