@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -138,6 +139,14 @@ namespace CONF_IP.Tests
                 Ui.Find<Button>(form5, "F5_bt_OK");
                 form5.Invoke((MethodInvoker)(() => Ui.Find<Button>(form5, "F5_bt_OK").PerformClick()));
             }
+        }
+    
+        [Fact]
+        public void The_manual_the_help_menu_opens_is_in_the_working_directory()
+        {
+            // マニュアル opens this file from the current directory; Mono 6.8 cannot hand it to a viewer
+            string pdf = Path.Combine(Directory.GetCurrentDirectory(), "DK-G01 Configurator manual.pdf");
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
         }
     }
 }
