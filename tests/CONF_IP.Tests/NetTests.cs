@@ -174,6 +174,10 @@ namespace CONF_IP.Tests
                 Assert.Equal("読込完了", Ui.Answer());
                 ui.WaitText("statusTextBox", "読込完了");
                 ui.Expect(true, () => ui.Main.Controls.Find("chb_LK_INFO_0", true).OfType<CheckBox>().Single().Checked);
+                // what was read stays shown after the line is gone
+                unit.Drop();
+                Assert.Equal("切断されました。", Ui.Answer());
+                ui.WaitText("statusTextBox", "切断");
                 ui.Click("bt_LINK_INFO");
                 Form7 form7 = Ui.WaitForm<Form7>();
                 Assert.Equal("ユニット　01", Ui.Find<TextBox>(form7, "F7_tb_NAME_0").Text);
@@ -182,7 +186,7 @@ namespace CONF_IP.Tests
                 Assert.Equal("未接続", Ui.Find<TextBox>(form7, "F7_tb_NAME_1").Text);
                 Assert.Equal("未登録", Ui.Find<TextBox>(form7, "F7_tb_NAME_8").Text);
                 Ui.Close(form7);
-            });
+            }, false);
         }
 
         [Fact]

@@ -115,7 +115,12 @@ namespace CONF_IP.Tests
             for (int waited = 0; waited < ms; waited += 50)
             {
                 Form f = OpenForms().FirstOrDefault(x => x.IsHandleCreated && x.Visible && match(x));
-                if (f != null) return f;
+                if (f != null)
+                {
+                    // a window just shown is still settling; give it a moment before it is used
+                    Thread.Sleep(200);
+                    return f;
+                }
                 Thread.Sleep(50);
             }
             throw new TimeoutException("no such window open: " + string.Join(", ", OpenForms().Select(x => x.GetType().Name + " " + x.Text)));
@@ -174,13 +179,15 @@ namespace CONF_IP.Tests
             bool closing = false;
             // Closing is raised just before FormClosing, whose question may take a while to show
             form.Invoke((MethodInvoker)(() => form.Closing += (s, e) => closing = true));
-            for (int waited = 0; waited < 10000; waited += 20)
+            for (int waited = 0; waited < 15000; waited += 20)
             {
-                // a close that arrives while the dialog is still opening is lost, so it is sent again
-                if (!closing && waited % 1000 == 0) form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
+                // a close that arrives while the dialog is still opening is lost, so it is sent
+                // again: at once while no close has begun, and after three seconds in any case
+                if (waited % 3000 == 0 || (!closing && waited % 1000 == 0))
+                    form.BeginInvoke((Action)(() => { form.DialogResult = DialogResult.Cancel; form.Close(); }));
                 Thread.Sleep(20);
                 Form[] open = OpenForms();
-                if (!open.Contains(form) || open.Any(IsBox)) return;
+                if (!open.Contains(form) || open.Any(f => IsBox(f) && f.Visible)) return;
             }
         }
 
