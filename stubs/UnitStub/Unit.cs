@@ -35,7 +35,13 @@ namespace UnitStub
             "BELL", "MC", "ENDP", "SQL", "PW", "VOL", "TTALM", "PTTBEEP", "PTTH", "MGENA", "MGVALUE", "TXLIM", "TXREF", "UT" };
         public readonly string[] DValue = { "01", "0000", "0000", "00", "01", "01", "01", "01", "02", "00", "00", "00", "00", "00",
             "00", "00", "00", "05", "01", "1C", "00", "00", "00", "00", "00", "FFFF", "FFFF", "20" };
-        public readonly List<string> Received = new List<string>();
+        readonly List<string> received = new List<string>();
+
+        /// <summary>The commands received so far, copied under the lock the session adds them under.</summary>
+        public string[] Received
+        {
+            get { lock (received) return received.ToArray(); }
+        }
 
         readonly TcpListener listener;
         TcpClient session;
@@ -116,7 +122,7 @@ namespace UnitStub
                     string cmd = pending.Substring(0, nl).Trim('\r', ' ');
                     pending = pending.Substring(nl + 1);
                     if (cmd.Length == 0) continue;
-                    lock (Received) Received.Add(cmd);
+                    lock (received) received.Add(cmd);
                     Console.WriteLine("> " + cmd);
                     if (!login)
                     {
