@@ -145,7 +145,7 @@ namespace CONF_IP.Tests
         public void The_manual_the_help_menu_opens_is_in_the_working_directory()
         {
             // マニュアル opens this file from the current directory; Mono 6.8 cannot hand it to a viewer
-            string pdf = Path.Combine(Directory.GetCurrentDirectory(), "DK-G01 Configurator manual.pdf");
+            string pdf = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*.pdf"));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
         }
     }
