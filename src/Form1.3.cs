@@ -33,12 +33,10 @@ namespace CONF_IP
 			// the scrambler code only in 0..32767 before writing them back as 4-digit hex.
 			UserCodeValues[conf_no, RfIndex] = Convert.ToInt16(DigitalRfParameterValues[UserCodeAddress, conf_no, RfIndex], 16).ToString("D3");
 			ScramblerCodeValues[conf_no, RfIndex] = Convert.ToInt16(DigitalRfParameterValues[ScramblerCodeAddress, conf_no, RfIndex], 16).ToString("D5");
-			// ToSByte treats hex "80" to "FF" as negative, so a byte of 0x80 or more shows with a
-			// minus sign rather than as 128..255. Rf_para_Set writes these fields back with
-			// byte.Parse, which rejects a negative text.
-			DigitalChannelValues[conf_no, RfIndex] = Convert.ToSByte(DigitalRfParameterValues[ChannelAddress, conf_no, RfIndex], 16).ToString("D2");
-			DigitalVolumeValues[conf_no, RfIndex] = Convert.ToSByte(DigitalRfParameterValues[VolumeAddress, conf_no, RfIndex], 16).ToString("D2");
-			cb_D_sql[conf_no, RfIndex] = Convert.ToSByte(DigitalRfParameterValues[SquelchAddress, conf_no, RfIndex], 16).ToString("D2");
+			// Channel, volume and squelch are single bytes, 0..255, as Rf_para_Set accepts them.
+			DigitalChannelValues[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[ChannelAddress, conf_no, RfIndex], 16).ToString("D2");
+			DigitalVolumeValues[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[VolumeAddress, conf_no, RfIndex], 16).ToString("D2");
+			cb_D_sql[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[SquelchAddress, conf_no, RfIndex], 16).ToString("D2");
 			// The power codes 00..03 must stay the exact inverse of the table in Rf_para_Set. If
 			// they drift apart, a read followed by a write would change the unit's power.
 			switch( DigitalRfParameterValues[PowerAddress, conf_no, RfIndex])
@@ -467,13 +465,18 @@ namespace CONF_IP
 				}
 				sc = sc_val.ToString("X4");
 				
-				
-				// byte.Parse throws on text outside 0..255 or non-numeric text, and none of these
-				// calls is caught. A channel of "05" becomes "05", and 10 becomes "0A".
-				DigitalRfParameterValues[ChannelAddress ,conf_no, RfIndex]  =  byte.Parse(ch).ToString("X2") ;
+				// Channel, volume and squelch must each be 0..255. A channel of "05" becomes "05",
+				// and 10 becomes "0A".
+				byte ch_val, vol_val, sql_val ;
+				if( !byte.TryParse(ch, out ch_val) || !byte.TryParse(vol, out vol_val) || !byte.TryParse(sql, out sql_val) )
+				{
+					MessageBox.Show("チャンネル・音量・スケルチ設定エラー。") ;
+					return ;
+				}
+				DigitalRfParameterValues[ChannelAddress ,conf_no, RfIndex]  =  ch_val.ToString("X2") ;
 				DigitalRfParameterValues[UserCodeAddress ,conf_no, RfIndex]  = uc ;
 				DigitalRfParameterValues[ScramblerCodeAddress ,conf_no, RfIndex] = sc ;
-				DigitalRfParameterValues[SquelchAddress ,conf_no, RfIndex] = byte.Parse(sql).ToString("X2") ;
+				DigitalRfParameterValues[SquelchAddress ,conf_no, RfIndex] = sql_val.ToString("X2") ;
 
 				switch( pw )
 				{
@@ -509,7 +512,7 @@ namespace CONF_IP
 						return ;
 				}
 
-				DigitalRfParameterValues[VolumeAddress ,conf_no, RfIndex] = byte.Parse(vol).ToString("X2") ;
+				DigitalRfParameterValues[VolumeAddress ,conf_no, RfIndex] = vol_val.ToString("X2") ;
 				
 				rf_set_cmd[0] = "gt\r" ;
 				rf_set_cmd[1] = rf_prfx + "SET" ;

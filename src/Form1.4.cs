@@ -83,15 +83,13 @@ namespace CONF_IP
             }
 
             /* ポート番号取り出し */
-            UDP_PORT_NO = int.Parse(tb_udp_port.Text);
-            if ((UDP_PORT_NO > 65535) || (UDP_PORT_NO < 0))
+            if (!int.TryParse(tb_udp_port.Text, out UDP_PORT_NO) || (UDP_PORT_NO > 65535) || (UDP_PORT_NO < 0))
             {
                 MessageBox.Show("UDPポート番号が不正です。");
                 return;
             }
 
-            TCP_S_PORT_NO = int.Parse(tb_tcp_port.Text);
-            if ((TCP_S_PORT_NO > 65535) || (TCP_S_PORT_NO < 0))
+            if (!int.TryParse(tb_tcp_port.Text, out TCP_S_PORT_NO) || (TCP_S_PORT_NO > 65535) || (TCP_S_PORT_NO < 0))
             {
                 MessageBox.Show("TCPポート番号が不正です。");
                 return;
@@ -297,7 +295,7 @@ namespace CONF_IP
             {
                 for (i = 0; i < pb_num; i++)
                 {
-                    if ((gr_r_array[h, i] > 1) && (gr_r_array[h, i] != 255))
+                    if ((gr_r_array[h, i] > 0) && (gr_r_array[h, i] != 255))
                     {
                         MessageBox.Show("無線機" + h.ToString() + "\nグループ設定エラーです。");
                         return;
@@ -426,7 +424,7 @@ namespace CONF_IP
                 {
                     for (i = 0; i < 5; i++)
                     {
-                        if (r_gr_array[h, l, i] == 255)
+                        if (r_gr_array[h, l, i] == 0)
                         {
                             conf_data[i].rf_conf[h].gr_no = (byte)l;
                         }

@@ -66,15 +66,13 @@ public partial class Form1:Form
 		}
 
 		//---------UDP PORT NO チェック・書込---------
-		UDP_PORT_NO = (int)System.Int32.Parse(tb_udp_port.Text);//文字列から整数に変換　argでnullエラー
-		if((UDP_PORT_NO > 65535)||(UDP_PORT_NO < 0)){
+		if(!System.Int32.TryParse(tb_udp_port.Text, out UDP_PORT_NO)||(UDP_PORT_NO > 65535)||(UDP_PORT_NO < 0)){//文字列から整数に変換
 			MessageBox.Show("UDPポート番号が不正です。");
 			return;
         }
 
 		//---------TCP Slave PORT NO チェック・書込---------
-		TCP_S_PORT_NO = (int)System.Int32.Parse(tb_tcp_port.Text);//文字列から整数に変換　argでnullエラー
-		if((TCP_S_PORT_NO > 65535)||(TCP_S_PORT_NO < 0)){
+		if(!System.Int32.TryParse(tb_tcp_port.Text, out TCP_S_PORT_NO)||(TCP_S_PORT_NO > 65535)||(TCP_S_PORT_NO < 0)){//文字列から整数に変換
 			MessageBox.Show("TCPポート番号が不正です。");
 			return;
         }
@@ -347,15 +345,15 @@ public partial class Form1:Form
 			MessageBox.Show("シリアルポートに接続しました。");
 			// ここからシーケンススタート
 			rx_buff = null;
-			// The state is set to START before "reset" is sent, so the device's ID prompt and
-			// version banner are handled by the login sequence.
+			// The state is set to START and receiving is enabled before "reset" is sent, so the
+			// device's ID prompt and version banner are handled by the login sequence.
 			MODE = sts_mode.START;
+			rx_enable = 1;
 			serialPort.WriteLine( "reset\r" );	// 無線機をリセット
 			statusTextBox.Text = "ログイン中";
 			tb_swver.Text = null;
 			tb_fpver.Text = null;
 			tb_btver.Text = null;
-			rx_enable = 1;
 		}
 		catch(Exception x){
 			gb_link.Enabled = true;

@@ -267,10 +267,6 @@ namespace CONF_IP
 			    return -1;
 		    }
 
-		    // The file is created (and truncated) before the codes are checked, so a bad code
-		    // leaves an empty or truncated file behind.
-		    StreamWriter sw = new StreamWriter(fn, false, Encoding.GetEncoding("shift_jis"));
-
 
 		    for(i=0;i<5;i++)
 		    {
@@ -337,12 +333,10 @@ namespace CONF_IP
 				    try {
 					    strtoshort = ushort.Parse(UserCodeValues[i,j]);
 				    }catch{
-					    sw.Close();
 					    MessageBox.Show("ユーザーコードが不正です。");
 					    return -1;
 				    }
 				    if(511 < strtoshort || 0 > strtoshort) {
-					    sw.Close();
 					    MessageBox.Show("ユーザーコードが不正です。");
 					    return -1;
 				    }
@@ -350,13 +344,11 @@ namespace CONF_IP
 				    try {
 					    strtoshort2 = ushort.Parse(ScramblerCodeValues[i,j]);
 				    }catch{
-					    sw.Close();
 					    MessageBox.Show("秘話コードが不正です。");
 					    return -1;
 				    }
 				    // The scrambler code must be between 0 and 32767.
 				    if(32767 < strtoshort2 || 0 > strtoshort2) {
-					    sw.Close();
 					    MessageBox.Show("秘話コードが不正です。");
 					    return -1;
 				    }
@@ -398,6 +390,8 @@ namespace CONF_IP
 			    }
 		    }
 
+		    // The file is created (and truncated) only after every code has passed its check.
+		    StreamWriter sw = new StreamWriter(fn, false, Encoding.GetEncoding("shift_jis"));
 		    sw.Write(save_data);
 		    sw.Close();
 		    return 0;

@@ -211,6 +211,7 @@ namespace CONF_IP
 			}
 			catch(System.Exception)
 				{
+					client.Close();
 					this.Invoke(setmode,"接続エラー");
 					MessageBox .Show("接続エラーです。");
 					return;
@@ -219,13 +220,13 @@ namespace CONF_IP
 			System.Net.Sockets.NetworkStream ns = client.GetStream();
 			System.Text.Encoding enc =
 					System.Text.Encoding.GetEncoding("Shift_JIS");
+			rcv_str_con = null;
 			while (true)
 			{
-				rcv_str_con = null;
 				rcv_string = null;
 				// A reply may span several reads, so chunks are appended to rcv_str_con until the
 				// stream has no more bytes pending. A reply that arrives with a gap between chunks
-				// is handled as two separate bursts.
+				// is gathered on the next pass while the mode still waits for its end.
 				while (true)
 				{
 					// Each read fills at most 100 bytes. GetString decodes the whole buffer, so
@@ -238,6 +239,9 @@ namespace CONF_IP
 					}catch(System.Threading.ThreadAbortException){
 						return;
 					}catch(System.Exception){
+						if(MODE_CON != ConnectionKind.NET){
+							return;				// 切断ボタンで閉じられた
+						}
 						MessageBox .Show("受信エラーです。\n切断します。");
 						MODE = sts_mode.IP_START;
 						this.Invoke(setmode,"切断");
@@ -248,6 +252,7 @@ namespace CONF_IP
 					if(resSize == 0)
 					{
 
+						client.Close();
 						MODE = sts_mode.IP_START;
 						this.Invoke(setmode,"切断");
 						MessageBox .Show("切断されました。");
@@ -264,6 +269,7 @@ namespace CONF_IP
 					}
 				}
 				Console .WriteLine(rcv_str_con);
+				try{
 				switch(MODE)
 				{
 					case sts_mode.IP_CON:
@@ -284,8 +290,7 @@ namespace CONF_IP
 							}
 							// Each version field is the 12 characters that follow its
 							// three-character tag. For example, "SV " found at index 40 yields
-							// characters 43 to 54. A reply shorter than that makes Substring throw
-							// on this thread.
+							// characters 43 to 54. A reply shorter than that is reported below.
 							this.softwareVersion = rcv_str_con.Substring(n + 3,12);
 							//***** FPバージョン取得 *****
 							n = rcv_str_con .IndexOf("FV ");
@@ -301,6 +306,8 @@ namespace CONF_IP
 							this.bootVersion = rcv_str_con.Substring(n + 3,12);
 							mode_text = "ログイン";
 							MODE = sts_mode.IP_LOGIN;
+						}else{
+							continue;
 						}
 						break;
 					case sts_mode.IP_CONFSET_CHK:
@@ -334,10 +341,9 @@ namespace CONF_IP
 								break;
 							}
 						}
-						// When neither OK nor ERROR has arrived yet, the method returns, which
-						// ends the receive thread entirely. The same applies to every mode below
-						// that ends in return.
-						return;
+						// When neither OK nor ERROR has arrived yet, the next read is awaited and
+						// appended. The same applies to every mode below that ends in continue.
+						continue;
 					case sts_mode.IP_CONFSET:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -362,7 +368,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_RF_READ_CHK:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -387,7 +393,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_RF_READ:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -441,7 +447,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_RF_SET_CHK:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -466,7 +472,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_RF_SET:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -531,7 +537,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_CONFREAD:
 						n = rcv_str_con .IndexOf(">OK\r\n");
 						if(-1 < n){
@@ -613,7 +619,7 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					case sts_mode.IP_DI_CONFREAD:
 						// In this mode, any '>' counts as the end of a reply. The destination
 						// fields use shorter offsets than the si fields: four characters for IP,
@@ -697,13 +703,17 @@ namespace CONF_IP
 								break;
 							}
 						}
-						return;
+						continue;
 					default:
 						rx_buff = null;
 						break;
 
 
 				}
+				}catch(ArgumentOutOfRangeException eg){
+					MessageBox .Show(eg.Message);
+				}
+				rcv_str_con = null;
 				// Every mode that reaches this point pushes mode_text to the form, including a
 				// null value when nothing changed during this pass.
 				Delegate_RcvDataToTextBox	setdata =new Delegate_RcvDataToTextBox(this.RcvDataToTextBox);

@@ -251,7 +251,7 @@ namespace CONF_IP
         private void マニュアルMToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // マニュアルを開く
-            string execPath=System.IO.Directory.GetCurrentDirectory();
+            string execPath=Application.StartupPath;
             String PdfPath;
             PdfPath = System.IO.Path.Combine(execPath, "DK-G01 Configurator manual.pdf");
             System.Diagnostics.Process.Start(PdfPath);

@@ -286,9 +286,9 @@ namespace CONF_IP
                         return -1;
                     }
                 }
-                // k counts other units pointing back at unit i, and a linked unit needs exactly
-                // one, so every link is a pair. For example, 0→1 with 1→0 gives k = 1 for both,
-                // while 0→1 with unit 1 off gives k = 0 for unit 0.
+                // k counts other units pointing back at unit i from the unit i points to, and a
+                // linked unit needs exactly one, so every link is a pair. For example, 0→1 with
+                // 1→0 gives k = 1 for both, while 0→1 with unit 1 off, or 0→1→2→0, gives k = 0.
                 k = 0;
                 for (j = 0; j < pb_num; j++)
                 {
@@ -296,7 +296,7 @@ namespace CONF_IP
                     {
                         if (i != j)
                         {
-                            if (i == wk[j])
+                            if ((i == wk[j]) && (j == wk[i]))
                             {
                                 k++;
                             }

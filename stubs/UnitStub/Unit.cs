@@ -30,6 +30,8 @@ namespace UnitStub
             "DCSCHG=00", "DCSN=0001", "SCRF=34", "MG=04", "AGC=00", "AGCT=06", "ALM=00", "HUP=00", "ATR=01", "SILENT=01", "MGF=09" }
             .Select(s => new KeyValuePair<string, string>(s.Split('=')[0], s.Split('=')[1])).ToList();
         public string Manufacturer = "N";
+        /// <summary>When set, each reply goes out in two writes 300 ms apart, as over a slow line.</summary>
+        public bool Split;
         // デジ簡 parameters: answer label, width in hex digits, value
         public readonly string[] DLabel = { "CH", "UC", "SC", "TCLASS", "SID", "SGRP", "DID", "DGRP", "CCLASS", "PCHG", "GCHG", "ACHG", "PC", "BEEP",
             "BELL", "MC", "ENDP", "SQL", "PW", "VOL", "TTALM", "PTTBEEP", "PTTH", "MGENA", "MGVALUE", "TXLIM", "TXREF", "UT" };
@@ -127,7 +129,7 @@ namespace UnitStub
                     if (!login)
                     {
                         login = cmd == "draralin";
-                        Send(ns, login ? "SV UNIT A 01.00\r\nFV FPGA A 01.00\r\nBV BOOT A 01.00\r\n>OK\r\n" : ">ERROR\r\n");
+                        Reply(ns, login ? "SV UNIT A 01.00\r\nFV FPGA A 01.00\r\nBV BOOT A 01.00\r\n>OK\r\n" : ">ERROR\r\n");
                     }
                     else if (cmd == "reset")
                     {
@@ -135,7 +137,7 @@ namespace UnitStub
                     }
                     else
                     {
-                        Send(ns, Answer(cmd));
+                        Reply(ns, Answer(cmd));
                     }
                 }
             }
@@ -145,6 +147,15 @@ namespace UnitStub
         {
             byte[] data = Sjis.GetBytes(text);
             ns.Write(data, 0, data.Length);
+        }
+
+        void Reply(NetworkStream ns, string text)
+        {
+            int half = Split ? text.Length / 2 : text.Length;
+            Send(ns, text.Substring(0, half));
+            if (half == text.Length) return;
+            Thread.Sleep(300);
+            Send(ns, text.Substring(half));
         }
 
         const string OK = ">OK\r\n", ERROR = ">ERROR\r\n";

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +77,24 @@ namespace CONF_IP.Tests
                 ui.Expect("2W", () => ui.Main.cb_D_power[1, 0]);
                 ui.Expect("123", () => ui.Main.UserCodeValues[1, 0]);
                 ui.Expect(true, () => ui.Main.chb_RF_4.Checked);
+            }
+        }
+
+        [Fact]
+        public void A_save_refused_for_a_bad_user_code_leaves_the_old_file()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "conf_ip_kept.conf");
+            File.WriteAllText(path, "GR_STRUCT=1\r\n");
+            using (Ui ui = new Ui())
+            {
+                ui.Do(() => ui.Main.UserCodeValues[0, 0] = "512");
+                ui.Click("bt_conf_save");
+                // the dialog stays open until its question whether to overwrite is answered
+                Task choose = Task.Run(() => Choose(path));
+                Assert.EndsWith("already exists. Do you want to overwrite it?", Ui.Answer(DialogResult.Yes));
+                Assert.Equal("ユーザーコードが不正です。", Ui.Answer());
+                choose.Wait();
+                Assert.Equal("GR_STRUCT=1\r\n", File.ReadAllText(path));
             }
         }
 

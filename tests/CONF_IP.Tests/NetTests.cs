@@ -22,10 +22,10 @@ namespace CONF_IP.Tests
             return port;
         }
 
-        static void Run(bool digital, Action<Ui, Unit> job, bool dropAtEnd = true)
+        static void Run(bool digital, Action<Ui, Unit> job, bool dropAtEnd = true, bool split = false)
         {
             int port = FreePort();
-            Unit unit = new Unit(port, digital).Start();
+            Unit unit = new Unit(port, digital) { Split = split }.Start();
             try
             {
                 using (Ui ui = new Ui())
@@ -135,6 +135,18 @@ namespace CONF_IP.Tests
         }
 
         [Fact]
+        public void Login_and_a_read_whose_replies_come_in_two_parts_are_read_whole()
+        {
+            Run(false, (ui, unit) =>
+            {
+                Assert.Equal("BOOT A 01.00", ui.Find<TextBox>("tb_btver").Text);
+                ui.Click("bt_si_rd");
+                Assert.Equal("読込完了", Ui.Answer());
+                ui.WaitText("tb_0_IP_3", "1");
+            }, true, true);
+        }
+
+        [Fact]
         public void Link_settings_are_written_to_the_unit_and_the_log()
         {
             Run(false, (ui, unit) =>
@@ -152,11 +164,15 @@ namespace CONF_IP.Tests
         }
 
         [Fact]
-        public void Link_settings_with_a_duplicate_unit_address_are_refused()
+        public void Link_settings_with_an_empty_port_or_a_duplicate_unit_address_are_refused()
         {
             Run(false, (ui, unit) =>
             {
-                ui.Do(() => ui.Main.siIpTexts[1, 3] = "1");
+                Control udp = ui.Find<Control>("tb_udp_port");
+                ui.Do(() => udp.Text = "");
+                ui.Click("bt_0_SET");
+                Assert.Equal("UDPポート番号が不正です。", Ui.Answer());
+                ui.Do(() => { udp.Text = "55000"; ui.Main.siIpTexts[1, 3] = "1"; });
                 ui.Click("bt_0_SET");
                 Assert.Equal("IPアドレス重複エラーです。", Ui.Answer());
                 Assert.DoesNotContain(unit.Received, c => c.StartsWith("di "));
@@ -234,12 +250,15 @@ namespace CONF_IP.Tests
                 ui.Do(() =>
                 {
                     ui.Main.Controls.Find("cb_A0_TYPE", true).OfType<ComboBox>().Single().Text = "デジ簡";
-                    ui.Main.DigitalChannelValues[0, 0] = "12";
+                    ui.Main.DigitalChannelValues[0, 0] = "300";
                     ui.Main.cb_D_power[0, 0] = "5W";
                     ui.Main.DigitalMicGainValues[0, 0] = "M";
                     ui.Main.UserCodeValues[0, 0] = "300";
                     ui.Main.ScramblerCodeValues[0, 0] = "12345";
                 });
+                ui.Click("bt_A0_R0_SAVE");
+                Assert.Equal("チャンネル・音量・スケルチ設定エラー。", Ui.Answer());
+                ui.Do(() => ui.Main.DigitalChannelValues[0, 0] = "12");
                 ui.Click("bt_A0_R0_SAVE");
                 Assert.Equal("設定完了", Ui.Answer());
                 Assert.Equal("0C", unit.DValue[0]);

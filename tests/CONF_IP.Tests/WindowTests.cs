@@ -67,21 +67,30 @@ namespace CONF_IP.Tests
         }
 
         [Fact]
-        public void Terminal_pairing_saves_a_pair_and_refuses_a_one_sided_one()
+        public void Terminal_pairing_saves_a_pair_and_refuses_a_one_sided_one_or_a_loop()
         {
             using (Ui ui = new Ui())
             {
+                ui.Do(() => ui.Main.cb_gr_str.SelectedIndex = 1);   // 3 units
                 ui.Click("bt_IO_F4");
                 Form4 form4 = Ui.WaitForm<Form4>();
                 ComboBox io0 = Ui.Find<ComboBox>(form4, "F4_cb_IO_0");
                 ComboBox io1 = Ui.Find<ComboBox>(form4, "F4_cb_IO_1");
+                ComboBox io2 = Ui.Find<ComboBox>(form4, "F4_cb_IO_2");
                 form4.Invoke((MethodInvoker)(() => io0.Text = "ユニット　01"));
                 Ui.Close(form4);
                 Assert.Equal("プロパティが変更されています。\n変更を保存しますか？", Ui.Answer(DialogResult.Yes));
                 Assert.Equal("入出力端子設定エラーです。", Ui.Answer());
                 ui.Expect("OFF", () => ui.Main.cb_IO_0.Text);
 
-                form4.Invoke((MethodInvoker)(() => io1.Text = "ユニット　00"));
+                // 0 → 1 → 2 → 0: each unit has one link coming in, but none is a pair
+                form4.Invoke((MethodInvoker)(() => { io1.Text = "ユニット　02"; io2.Text = "ユニット　00"; }));
+                Ui.Close(form4);
+                Ui.Answer(DialogResult.Yes);
+                Assert.Equal("入出力端子設定エラーです。", Ui.Answer());
+                ui.Expect("OFF", () => ui.Main.cb_IO_0.Text);
+
+                form4.Invoke((MethodInvoker)(() => { io1.Text = "ユニット　00"; io2.Text = "OFF"; }));
                 Ui.Close(form4);
                 Ui.Answer(DialogResult.Yes);
                 ui.Expect("ユニット　01", () => ui.Main.cb_IO_0.Text);
@@ -142,10 +151,10 @@ namespace CONF_IP.Tests
         }
     
         [Fact]
-        public void The_manual_the_help_menu_opens_is_in_the_working_directory()
+        public void The_manual_the_help_menu_opens_is_in_the_programs_folder()
         {
-            // マニュアル opens this file from the current directory; Mono 6.8 cannot hand it to a viewer
-            string pdf = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*.pdf"));
+            // マニュアル opens this file from the program's folder; Mono 6.8 cannot hand it to a viewer
+            string pdf = Assert.Single(Directory.GetFiles(System.AppDomain.CurrentDomain.BaseDirectory, "*.pdf"));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
         }
     }
