@@ -44,11 +44,11 @@ public partial class Form1:Form
 				conf_data[i].rf_conf[ii].di_set_cmd = new string[2,4];
 			}
 		}
-		byte[,] ebi = new byte[1,5];
-		byte[,,] fourth = new byte[1,1,5];
-		byte[] dummy = new byte[] {0, 0, 0, 0, 0};
-		string[,] ebi2 = new string[1,5];
-		string[] dummy2 = new string[] {null, null, null, null, null};
+		byte[,] gr_r_array = new byte[1,5];
+		byte[,,] r_gr_array = new byte[1,1,5];
+		byte[] io_array = new byte[] {0, 0, 0, 0, 0};
+		string[,] gr_r_array_s = new string[1,5];
+		string[] io_array_s = new string[] {null, null, null, null, null};
 
 		if(MODE != sts_mode.IP_LOGIN){
 		// シリアルポートが未接続の時はreturn
@@ -85,12 +85,12 @@ public partial class Form1:Form
 
 //		------共通の配列作成------
 		for(i=0;i<5;i++){
-			ebi[0,i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
-			dummy[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
-			ebi2[0,i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
-			dummy2[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
+			gr_r_array[0,i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
+			io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
+			gr_r_array_s[0,i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
+			io_array_s[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
 		}
-		byte[,,] dummy3 = new byte[1,1,5];
+		byte[,,] gr_list_array = new byte[1,1,5];
 
 		//-----------------ネットワーク設定チェック（２重ループ:CONF分）------------------
 		for(i=0;i<pb_num;i++){
@@ -123,14 +123,14 @@ public partial class Form1:Form
 		for(i=0;i<1;i++){
 			for(ii=0;ii<1;ii++){
 				for(iii=0;iii<5;iii++){
-					fourth[i,ii,iii] = 255;
+					r_gr_array[i,ii,iii] = 255;
 				}
 			}
 		}
 		for(i=0;i<1;i++){
 			for(ii=0;ii<1;ii++){
 				for(iii=0;iii<5;iii++){
-					dummy3[i,ii,iii] = 255;
+					gr_list_array[i,ii,iii] = 255;
 				}
 			}
 		}
