@@ -109,8 +109,8 @@ namespace CONF_IP
             {
                 gr_r_array[0, i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
                 io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
-                gr_r_array_s[0, i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
-                io_array_s[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
+                gr_r_array_s[0, i] = chr_exchg.GroupStateToCode(dummy_cb_r0[i]);
+                io_array_s[i] = chr_exchg.GroupStateToCode(ioComboBoxes[i].Text);
             }
             
             /* SI Config check */

@@ -426,9 +426,9 @@ namespace CONF_IP
 							}else{
 								if(cmnd_tx_num == 2){
 									n = rcv_str_con .IndexOf(">OK\r\n");
-									// The manufacturer code is the single character three
+									// The mic gain mode is the single character three
 									// positions before ">OK\r\n".
-									RfManufacturer = rcv_str_con.Substring(n-3,1);
+									RfMicGainMode = rcv_str_con.Substring(n-3,1);
 								}else if(cmnd_tx_num == 5){
 									rf_read_string = rcv_str_con;
 								}if(cmnd_tx_num == 6){

@@ -87,8 +87,8 @@ public partial class Form1:Form
 		for(i=0;i<5;i++){
 			gr_r_array[0,i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
 			io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
-			gr_r_array_s[0,i] = chr_exchg.GroupStateToState(dummy_cb_r0[i]);
-			io_array_s[i] = chr_exchg.GroupStateToState(ioComboBoxes[i].Text);
+			gr_r_array_s[0,i] = chr_exchg.GroupStateToCode(dummy_cb_r0[i]);
+			io_array_s[i] = chr_exchg.GroupStateToCode(ioComboBoxes[i].Text);
 		}
 		byte[,,] gr_list_array = new byte[1,1,5];
 
@@ -758,9 +758,9 @@ public partial class Form1:Form
 								else{
 									if(cmnd_tx_num == 2){
 										i = rx_buff.IndexOf(">OK\r\n");
-										// The manufacturer code is the single character three
+										// The mic gain mode is the single character three
 										// positions before ">OK".
-										RfManufacturer = rx_buff.Substring(i-3,1);
+										RfMicGainMode = rx_buff.Substring(i-3,1);
 									}
 									else if(cmnd_tx_num == 5){
 										rf_read_string = rx_buff;

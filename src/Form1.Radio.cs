@@ -160,7 +160,7 @@ namespace CONF_IP
 			RfToneExtValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfDcsChangeValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfDcsValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			RfScramblerFlagValues[conf_no, RfIndex] = pr_nm[loop += 1];
+			RfScrambleFrequencyValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfMicGainValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfAgcValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			cb_R_AGCT[conf_no, RfIndex] = pr_nm[loop += 1];
@@ -168,8 +168,8 @@ namespace CONF_IP
 			RfHangUpValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfAtrValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			cb_R_SILENT[conf_no, RfIndex] = pr_nm[loop += 1];
-			RfMicGainFixedValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			RfManufacturerValues[conf_no, RfIndex] = chr_exchg.MNF_Num_Chr(RfManufacturer);
+			RfMicGainDetailValues[conf_no, RfIndex] = pr_nm[loop += 1];
+			RfMicGainModeValues[conf_no, RfIndex] = chr_exchg.MNF_Num_Chr(RfMicGainMode);
 			
 			find = "WHO " ;
 			p1 = rf_read_who.IndexOf(find);
@@ -570,7 +570,7 @@ namespace CONF_IP
 				rf_set_cmd[cmd_no] = "gt\r" ;
 				rf_set_cmd[ cmd_no += 1] = "pr 11\r" ;
 				
-				rf_set_cmd[ cmd_no += 1] = "mg " + chr_exchg.MNF_Chr_Num( RfManufacturerValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = "mg " + chr_exchg.MNF_Chr_Num( RfMicGainModeValues[conf_no, RfIndex]) + "\r" ;
 				
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + b_num + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "TONE" + tne + "\r" ;
@@ -580,20 +580,20 @@ namespace CONF_IP
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCR" + scr + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "POWER" + pw + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "TONEM" + chr_exchg.ToneExStateToCode(RfToneExtValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCRF" + chr_exchg.ScrambleFrequencyToCode(RfScramblerFlagValues[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SCRF" + chr_exchg.ScrambleFrequencyToCode(RfScrambleFrequencyValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "GROUP" + chr_exchg.ToneExStateToCode(RfGroupChangeValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "DCX" + chr_exchg.ToneExStateToCode(RfDcsChangeValues[conf_no, RfIndex]) + RfDcsValues[conf_no, RfIndex] + "\r" ;
 
 				// This slot is filled outside the cmd_no += 1 chain, so the increment must stay.
 				// Otherwise the MG line would overwrite the DCX command.
 				cmd_no ++ ;
-				if(RfManufacturerValues[conf_no, RfIndex] == "通常")
+				if(RfMicGainModeValues[conf_no, RfIndex] == "通常")
 				{
 					rf_set_cmd[ cmd_no ] = rf_prfx + "MG" + RfMicGainValues[conf_no, RfIndex] + "\r" ;
 				}
 				else
 				{
-					rf_set_cmd[ cmd_no ] = rf_prfx + "MGF" + RfMicGainFixedValues[conf_no, RfIndex] + "\r" ;
+					rf_set_cmd[ cmd_no ] = rf_prfx + "MGF" + RfMicGainDetailValues[conf_no, RfIndex] + "\r" ;
 				}
 
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGCT" + chr_exchg.AgcTimeStateToCode(cb_R_AGCT[conf_no, RfIndex]) + "\r" ;

@@ -368,7 +368,7 @@ namespace CONF_IP
 				    save_data = save_data + "R_TN_EXT=" + RfToneExtValues[i,j] + "\r\n";
 				    save_data = save_data + "R_DCS_CHG=" + RfDcsChangeValues[i,j] + "\r\n";
 				    save_data = save_data + "R_DCS=" + RfDcsValues[i,j] + "\r\n";
-				    save_data = save_data + "R_SCRF=" + RfScramblerFlagValues[i,j] + "\r\n";
+				    save_data = save_data + "R_SCRF=" + RfScrambleFrequencyValues[i,j] + "\r\n";
 				    save_data = save_data + "R_MG=" + RfMicGainValues[i,j] + "\r\n";
 				    save_data = save_data + "R_AGC=" + RfAgcValues[i,j] + "\r\n";
 				    save_data = save_data + "R_AGCT=" + cb_R_AGCT[i,j] + "\r\n";
@@ -376,8 +376,8 @@ namespace CONF_IP
 				    save_data = save_data + "R_HUP=" + RfHangUpValues[i,j] + "\r\n";
 				    save_data = save_data + "R_ATR=" + RfAtrValues[i,j] + "\r\n";
 				    save_data = save_data + "R_SILENT=" + cb_R_SILENT[i,j] + "\r\n";
-				    save_data = save_data + "R_MGF=" + RfMicGainFixedValues[i,j] + "\r\n";
-				    save_data = save_data + "R_MNF=" + RfManufacturerValues[i,j] + "\r\n";
+				    save_data = save_data + "R_MGF=" + RfMicGainDetailValues[i,j] + "\r\n";
+				    save_data = save_data + "R_MNF=" + RfMicGainModeValues[i,j] + "\r\n";
 
 				    // Key names for the digital parameters come from g_str_rf_d_para, so the save
 				    // and load spellings cannot drift apart.
@@ -814,7 +814,7 @@ namespace CONF_IP
 				    RfToneExtValues[i, m] = rf_para[++p].para;
 				    RfDcsChangeValues[i, m] = rf_para[++p].para;
 				    RfDcsValues[i, m] = rf_para[++p].para;
-				    RfScramblerFlagValues[i, m] = rf_para[++p].para;
+				    RfScrambleFrequencyValues[i, m] = rf_para[++p].para;
 				    RfMicGainValues[i, m] = rf_para[++p].para;
 				    RfAgcValues[i, m] = rf_para[++p].para;
 				    cb_R_AGCT[i, m] = rf_para[++p].para;
@@ -822,8 +822,8 @@ namespace CONF_IP
 				    RfHangUpValues[i, m] = rf_para[++p].para;
 				    RfAtrValues[i, m] = rf_para[++p].para;
 				    cb_R_SILENT[i, m] = rf_para[++p].para;
-				    RfMicGainFixedValues[i, m] = rf_para[++p].para;
-				    RfManufacturerValues[i, m] = rf_para[++p].para;
+				    RfMicGainDetailValues[i, m] = rf_para[++p].para;
+				    RfMicGainModeValues[i, m] = rf_para[++p].para;
 
 				    // The digital keys are searched after the last key found. If the last rf_para
 				    // key was missing, k is the earlier st_pos.

@@ -365,7 +365,7 @@ namespace CONF_IP
                     RfToneExtValues[i, j] = rf_para[AD_R_TN_EXT].def_val;
                     RfDcsChangeValues[i, j] = rf_para[AD_R_DCS_CHG].def_val;
                     RfDcsValues[i, j] = rf_para[AD_R_DCS].def_val;
-                    RfScramblerFlagValues[i, j] = rf_para[AD_R_SCRF].def_val;
+                    RfScrambleFrequencyValues[i, j] = rf_para[AD_R_SCRF].def_val;
                     RfMicGainValues[i, j] = rf_para[AD_R_MG].def_val;
                     RfAgcValues[i, j] = rf_para[AD_R_AGC].def_val;
                     cb_R_AGCT[i, j] = rf_para[AD_R_AGCT].def_val;
@@ -373,8 +373,8 @@ namespace CONF_IP
                     RfHangUpValues[i, j] = rf_para[AD_R_HUP].def_val;
                     RfAtrValues[i, j] = rf_para[AD_R_ATR].def_val;
                     cb_R_SILENT[i, j] = rf_para[AD_R_SILENT].def_val;
-                    RfMicGainFixedValues[i, j] = rf_para[AD_R_MGF].def_val;
-                    RfManufacturerValues[i, j] = rf_para[AD_R_MNF].def_val;
+                    RfMicGainDetailValues[i, j] = rf_para[AD_R_MGF].def_val;
+                    RfMicGainModeValues[i, j] = rf_para[AD_R_MNF].def_val;
 
                     // ChannelAddress is never assigned, so it keeps the field default of 0, which
                     // matches the "CH" entry at index 0 of g_str_rf_d_para.

@@ -76,19 +76,19 @@ namespace CONF_IP
 
         public struct RF_D_READ_PARA
         {
-            public string headerChannel;
+            public string header;
             public string ans_chr;
             public byte para_num;
             public string para;
             public string chr;
             public string def_val;
-            public RF_D_READ_PARA(string header, string answer, byte paraNum, string para, string channel, string defVal)
+            public RF_D_READ_PARA(string header, string answer, byte paraNum, string para, string chr, string defVal)
             {
-                this.headerChannel = header;
+                this.header = header;
                 this.ans_chr = answer;
                 this.para_num = paraNum;
                 this.para = para;
-                this.chr = channel;
+                this.chr = chr;
                 this.def_val = defVal;
             }
         }

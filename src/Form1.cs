@@ -88,7 +88,7 @@ namespace CONF_IP
         public string rf_read_string = "";
         public string rf_read_who = "";
         public string rf_read_vr = "";
-        public string RfManufacturer = "";
+        public string RfMicGainMode = "";
         // 無線機制御
         Encoding ecUni = Encoding.Unicode;
         /// <summary>
@@ -162,7 +162,7 @@ namespace CONF_IP
         public string[,] RfToneExtValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfDcsChangeValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfDcsValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] RfScramblerFlagValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] RfScrambleFrequencyValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfMicGainValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfAgcValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] cb_R_AGCT = new string[CONF_NUM, GR_NUM_MAX];
@@ -170,8 +170,8 @@ namespace CONF_IP
         public string[,] RfHangUpValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfAtrValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] cb_R_SILENT = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] RfMicGainFixedValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] RfManufacturerValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] RfMicGainDetailValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] RfMicGainModeValues = new string[CONF_NUM, GR_NUM_MAX];
 
         /// <summary>
         /// Unit network settings stored per configuration and per group. Each cell holds one

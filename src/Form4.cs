@@ -128,13 +128,13 @@ namespace CONF_IP
             for (i = 0; i < CONF_NUM; i++)
             {
                 // Hooked last so the selections made while loading do not count as user changes.
-                cb_io[i].SelectedIndexChanged += new EventHandler(fcont_Click);
+                cb_io[i].SelectedIndexChanged += new EventHandler(IO_SelectedIndexChanged);
             }
 
         }
 
         // 端子設定値変更イベント
-        private void fcont_Click(object sender, EventArgs e)
+        private void IO_SelectedIndexChanged(object sender, EventArgs e)
         {
             CB_IO_EVENT = cb_evetn.TRUE;
         }

@@ -60,7 +60,7 @@ namespace CONF_IP
                                                     new RF_HD_PROC() { header="HUP ", proc=this.ConvertHangUpState, suf_num=2},
                                                     new RF_HD_PROC() { header="ATR ", proc=this.ConvertAutoTransmitState, suf_num=2},
                                                     new RF_HD_PROC() { header="SILENT ", proc=this.ConvertSilentState, suf_num=2},
-                                                    new RF_HD_PROC() { header="MGF ", proc=this.ConvertMicGainFilterState, suf_num=2}
+                                                    new RF_HD_PROC() { header="MGF ", proc=this.ConvertMicGainDetailState, suf_num=2}
                                                    };
             string hd_str;
             int ans_start;
@@ -231,7 +231,7 @@ namespace CONF_IP
             return cmd_st.Remove(0, 1);
         }
 
-        public string ConvertMicGainFilterState(string cmd_st)
+        public string ConvertMicGainDetailState(string cmd_st)
         {
             return cmd_st;
         }
@@ -457,7 +457,7 @@ namespace CONF_IP
         /// Text counterpart of GroupStateToNumber. "x" takes the place of 255 and 254, and every
         /// other label gives its number as a digit.
         /// </summary>
-        public string GroupStateToState(string gr_no)//グループ番号　設定状態→シリアル
+        public string GroupStateToCode(string gr_no)//グループ番号　設定状態→シリアル
         {
             switch (gr_no)
             {

@@ -29,7 +29,7 @@ namespace UnitStub
             "CH CLASS=00", "CH NO=02", "TONE=01", "VOL=15", "SQL=03", "COMP=00", "SCR=00", "POWER=01", "GROUP=00", "TONEM=00",
             "DCSCHG=00", "DCSN=0001", "SCRF=34", "MG=04", "AGC=00", "AGCT=06", "ALM=00", "HUP=00", "ATR=01", "SILENT=01", "MGF=09" }
             .Select(s => new KeyValuePair<string, string>(s.Split('=')[0], s.Split('=')[1])).ToList();
-        public string Manufacturer = "N";
+        public string MicGainMode = "N";
         /// <summary>When set, each reply goes out in two writes 300 ms apart, as over a slow line.</summary>
         public bool Split;
         // デジ簡 parameters: answer label, width in hex digits, value
@@ -189,8 +189,8 @@ namespace UnitStub
                 case "gt":
                     return (Digital ? "UD" : "UP") + "\r\n" + OK;
                 case "mg":
-                    if (arg == "") return Manufacturer + "\r\n" + OK;
-                    Manufacturer = arg;
+                    if (arg == "") return MicGainMode + "\r\n" + OK;
+                    MicGainMode = arg;
                     return OK;
                 case "pr":
                 case "ri":

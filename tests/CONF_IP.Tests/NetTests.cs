@@ -217,9 +217,9 @@ namespace CONF_IP.Tests
                     ui.Main.RfHangUpValues[0, 0] = "1.0秒";
                     ui.Main.RfDcsChangeValues[0, 0] = "108波";
                     ui.Main.RfDcsValues[0, 0] = "123";
-                    ui.Main.RfScramblerFlagValues[0, 0] = "2.9KHz";
+                    ui.Main.RfScrambleFrequencyValues[0, 0] = "2.9KHz";
                     ui.Main.cb_power[0, 0] = "L";
-                    ui.Main.RfManufacturerValues[0, 0] = "通常";
+                    ui.Main.RfMicGainModeValues[0, 0] = "通常";
                     ui.Main.RfMicGainValues[0, 0] = "2";
                 });
                 ui.Click("bt_A0_R0_SAVE");
@@ -233,9 +233,9 @@ namespace CONF_IP.Tests
                 ui.Expect("1.0秒", () => ui.Main.RfHangUpValues[0, 0]);
                 ui.Expect("108波", () => ui.Main.RfDcsChangeValues[0, 0]);
                 ui.Expect("123", () => ui.Main.RfDcsValues[0, 0]);
-                ui.Expect("2.9KHz", () => ui.Main.RfScramblerFlagValues[0, 0]);
+                ui.Expect("2.9KHz", () => ui.Main.RfScrambleFrequencyValues[0, 0]);
                 ui.Expect("L", () => ui.Main.cb_power[0, 0]);
-                ui.Expect("通常", () => ui.Main.RfManufacturerValues[0, 0]);
+                ui.Expect("通常", () => ui.Main.RfMicGainModeValues[0, 0]);
                 ui.Expect("2", () => ui.Main.RfMicGainValues[0, 0]);
                 ui.Expect("SPECIFIED LOW POWER RADIO", () => ui.Main.WhoValues[0, 0]);
                 ui.Expect("1.00", () => ui.Main.VersionValues[0, 0]);
