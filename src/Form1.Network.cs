@@ -99,7 +99,7 @@ namespace CONF_IP
 				rf_csq_all_c1 = 0;
 			}
 			//*************************
-			switch(cb_ch_class[conf_no,RfIndex]){
+			switch(ChannelClassValues[conf_no,RfIndex]){
 				case "単信Ｌ":
 				case "単信Ｂ":
 				case "半復信ＬＡ":

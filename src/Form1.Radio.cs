@@ -36,22 +36,22 @@ namespace CONF_IP
 			// Channel, volume and squelch are single bytes, 0..255, as Rf_para_Set accepts them.
 			DigitalChannelValues[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[ChannelAddress, conf_no, RfIndex], 16).ToString("D2");
 			DigitalVolumeValues[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[VolumeAddress, conf_no, RfIndex], 16).ToString("D2");
-			cb_D_sql[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[SquelchAddress, conf_no, RfIndex], 16).ToString("D2");
+			DigitalSquelchValues[conf_no, RfIndex] = Convert.ToByte(DigitalRfParameterValues[SquelchAddress, conf_no, RfIndex], 16).ToString("D2");
 			// The power codes 00..03 must stay the exact inverse of the table in Rf_para_Set. If
 			// they drift apart, a read followed by a write would change the unit's power.
 			switch( DigitalRfParameterValues[PowerAddress, conf_no, RfIndex])
 			{
 				case "00":
-					cb_D_power[conf_no, RfIndex] = "OFF";
+					DigitalPowerValues[conf_no, RfIndex] = "OFF";
 					break;
 				case "01":
-					cb_D_power[conf_no, RfIndex] = "1W";
+					DigitalPowerValues[conf_no, RfIndex] = "1W";
 					break;
 				case "02":
-					cb_D_power[conf_no, RfIndex] = "2W";
+					DigitalPowerValues[conf_no, RfIndex] = "2W";
 					break;
 				case "03":
-					cb_D_power[conf_no, RfIndex] = "5W";
+					DigitalPowerValues[conf_no, RfIndex] = "5W";
 					break;
 				default:
 					MessageBox.Show("フォーマットエラー");
@@ -148,14 +148,14 @@ namespace CONF_IP
 			// Inserting or removing a line shifts every later field, so the order must match the
 			// search index.
 			loop = 0 ;
-			cb_ch_class[conf_no, RfIndex] = pr_nm[loop] ;
+			ChannelClassValues[conf_no, RfIndex] = pr_nm[loop] ;
 			ChannelValues[conf_no, RfIndex] = pr_nm[loop += 1] ;
-			cb_tone[conf_no, RfIndex] = pr_nm[loop += 1];
+			ToneValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			VolumeValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			cb_sql[conf_no, RfIndex] = pr_nm[loop += 1];
-			cb_comp[conf_no, RfIndex] = pr_nm[loop += 1];
+			SquelchValues[conf_no, RfIndex] = pr_nm[loop += 1];
+			CompandValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			ScramblerValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			cb_power[conf_no, RfIndex] = pr_nm[loop += 1];
+			PowerValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfGroupChangeValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfToneExtValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfDcsChangeValues[conf_no, RfIndex] = pr_nm[loop += 1];
@@ -163,11 +163,11 @@ namespace CONF_IP
 			RfScrambleFrequencyValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfMicGainValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfAgcValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			cb_R_AGCT[conf_no, RfIndex] = pr_nm[loop += 1];
+			RfAgcTimeValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfAlarmValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfHangUpValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfAtrValues[conf_no, RfIndex] = pr_nm[loop += 1];
-			cb_R_SILENT[conf_no, RfIndex] = pr_nm[loop += 1];
+			RfSilentValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfMicGainDetailValues[conf_no, RfIndex] = pr_nm[loop += 1];
 			RfMicGainModeValues[conf_no, RfIndex] = chr_exchg.MNF_Num_Chr(RfMicGainMode);
 			
@@ -384,13 +384,13 @@ namespace CONF_IP
 				}
 			}
 			string ch = ChannelValues[conf_no, RfIndex] ;
-			string chnm = cb_ch_class[conf_no, RfIndex] ;
-			string tne = cb_tone[conf_no, RfIndex] ;
+			string chnm = ChannelClassValues[conf_no, RfIndex] ;
+			string tne = ToneValues[conf_no, RfIndex] ;
 			string vol = VolumeValues[conf_no, RfIndex] ;
-			string sql = cb_sql[conf_no, RfIndex] ;
-			string comp = cb_comp[conf_no, RfIndex] ;
+			string sql = SquelchValues[conf_no, RfIndex] ;
+			string comp = CompandValues[conf_no, RfIndex] ;
 			string scr = ScramblerValues[conf_no, RfIndex ] ;
-			string pw = cb_power[conf_no, RfIndex] ;
+			string pw = PowerValues[conf_no, RfIndex] ;
 			
 			if ( RfIndex == 0 )
 			{
@@ -430,8 +430,8 @@ namespace CONF_IP
 				}
 				ch = DigitalChannelValues[conf_no, RfIndex];
 				vol = DigitalVolumeValues[conf_no, RfIndex];
-				sql = cb_D_sql[conf_no, RfIndex];
-				pw = cb_D_power[conf_no, RfIndex];
+				sql = DigitalSquelchValues[conf_no, RfIndex];
+				pw = DigitalPowerValues[conf_no, RfIndex];
 				string mg = DigitalMicGainValues[conf_no, RfIndex];
 				string uc = UserCodeValues[conf_no,RfIndex] ;
 				ushort uc_val ;
@@ -596,12 +596,12 @@ namespace CONF_IP
 					rf_set_cmd[ cmd_no ] = rf_prfx + "MGF" + RfMicGainDetailValues[conf_no, RfIndex] + "\r" ;
 				}
 
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGCT" + chr_exchg.AgcTimeStateToCode(cb_R_AGCT[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGCT" + chr_exchg.AgcTimeStateToCode(RfAgcTimeValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "AGC" + chr_exchg.ToneExStateToCode(RfAgcValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "HUP" + chr_exchg.HangUpStateToCode(RfHangUpValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ALM" + chr_exchg.ToneExStateToCode(RfAlarmValues[conf_no, RfIndex]) + "\r" ;
 				rf_set_cmd[ cmd_no += 1] = rf_prfx + "ATR" + chr_exchg.ToneExStateToCode(RfAtrValues[conf_no, RfIndex]) + "\r" ;
-				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SILENT" + chr_exchg.ToneExStateToCode(cb_R_SILENT[conf_no, RfIndex]) + "\r" ;
+				rf_set_cmd[ cmd_no += 1] = rf_prfx + "SILENT" + chr_exchg.ToneExStateToCode(RfSilentValues[conf_no, RfIndex]) + "\r" ;
 				// cmd_no is the last filled index, so the count is one more than it, which gives
 				// 21 commands here.
 				cmnd_line_num = cmd_no + 1 ;

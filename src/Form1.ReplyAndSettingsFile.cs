@@ -57,7 +57,7 @@ namespace CONF_IP
 				    // after a completed write.
 				    for(i=0;i<4;i++)
 				    {
-					    tb_de_ip[conf_no, i] = conf_data[conf_no].si_ip_add[i].ToString();  
+					    destIpTexts[conf_no, i] = conf_data[conf_no].si_ip_add[i].ToString();  
 				    }
 				
 				    // Unticking the box for the part just written marks it as applied; MODE_CONF
@@ -139,7 +139,7 @@ namespace CONF_IP
 	
 			    case sts_mode.IP_CONF_END:
 				    for(i=0;i<4;i++)
-					    tb_de_ip[conf_no, i] = conf_data[conf_no].si_ip_add[i].ToString();  
+					    destIpTexts[conf_no, i] = conf_data[conf_no].si_ip_add[i].ToString();  
 				
 				    if(MODE_CONF == mode_conf.SI){
 					    chb_net[conf_no].Checked = false;
@@ -295,7 +295,7 @@ namespace CONF_IP
 			    save_data = save_data + "AD" + i + "\r\n";
 			    save_data = save_data + "NAME=" + tb_u_name[i].Text + "\r\n";
 			    save_data = save_data + "DE_IP_AD=";
-			    for(j=0;j<4;j++) save_data = save_data + tb_de_ip[i, j] + ".";
+			    for(j=0;j<4;j++) save_data = save_data + destIpTexts[i, j] + ".";
 			    save_data += "\r\n";
 		    
 			    save_data = save_data + "SI_IP_AD=";
@@ -356,14 +356,14 @@ namespace CONF_IP
 
 				    // These keys must stay in the same order as rf_para, because the loader
 				    // assigns them by position.
-				    save_data = save_data + "CH_TYPE=" + cb_ch_class[i,j] + "\r\n";
+				    save_data = save_data + "CH_TYPE=" + ChannelClassValues[i,j] + "\r\n";
 				    save_data = save_data + "CH=" + ChannelValues[i,j] + "\r\n";
-				    save_data = save_data + "TONE=" + cb_tone[i,j] + "\r\n";
+				    save_data = save_data + "TONE=" + ToneValues[i,j] + "\r\n";
 				    save_data = save_data + "VOL=" + VolumeValues[i,j] + "\r\n";
-				    save_data = save_data + "SQL=" + cb_sql[i,j] + "\r\n";
-				    save_data = save_data + "COMP=" + cb_comp[i,j] + "\r\n";
+				    save_data = save_data + "SQL=" + SquelchValues[i,j] + "\r\n";
+				    save_data = save_data + "COMP=" + CompandValues[i,j] + "\r\n";
 				    save_data = save_data + "SCR=" + ScramblerValues[i,j] + "\r\n";
-				    save_data = save_data + "POWER=" + cb_power[i,j] + "\r\n";
+				    save_data = save_data + "POWER=" + PowerValues[i,j] + "\r\n";
 				    save_data = save_data + "R_GR_CHG=" + RfGroupChangeValues[i,j] + "\r\n";
 				    save_data = save_data + "R_TN_EXT=" + RfToneExtValues[i,j] + "\r\n";
 				    save_data = save_data + "R_DCS_CHG=" + RfDcsChangeValues[i,j] + "\r\n";
@@ -371,19 +371,19 @@ namespace CONF_IP
 				    save_data = save_data + "R_SCRF=" + RfScrambleFrequencyValues[i,j] + "\r\n";
 				    save_data = save_data + "R_MG=" + RfMicGainValues[i,j] + "\r\n";
 				    save_data = save_data + "R_AGC=" + RfAgcValues[i,j] + "\r\n";
-				    save_data = save_data + "R_AGCT=" + cb_R_AGCT[i,j] + "\r\n";
+				    save_data = save_data + "R_AGCT=" + RfAgcTimeValues[i,j] + "\r\n";
 				    save_data = save_data + "R_ALM=" + RfAlarmValues[i,j] + "\r\n";
 				    save_data = save_data + "R_HUP=" + RfHangUpValues[i,j] + "\r\n";
 				    save_data = save_data + "R_ATR=" + RfAtrValues[i,j] + "\r\n";
-				    save_data = save_data + "R_SILENT=" + cb_R_SILENT[i,j] + "\r\n";
+				    save_data = save_data + "R_SILENT=" + RfSilentValues[i,j] + "\r\n";
 				    save_data = save_data + "R_MGF=" + RfMicGainDetailValues[i,j] + "\r\n";
 				    save_data = save_data + "R_MNF=" + RfMicGainModeValues[i,j] + "\r\n";
 
 				    // Key names for the digital parameters come from g_str_rf_d_para, so the save
 				    // and load spellings cannot drift apart.
 				    save_data = save_data + g_str_rf_d_para[ChannelAddress].chr + DigitalChannelValues[i,j] + "\r\n";
-				    save_data = save_data + g_str_rf_d_para[SquelchAddress].chr + cb_D_sql[i,j] + "\r\n";
-				    save_data = save_data + g_str_rf_d_para[PowerAddress].chr + cb_D_power[i,j] + "\r\n";
+				    save_data = save_data + g_str_rf_d_para[SquelchAddress].chr + DigitalSquelchValues[i,j] + "\r\n";
+				    save_data = save_data + g_str_rf_d_para[PowerAddress].chr + DigitalPowerValues[i,j] + "\r\n";
 				    save_data = save_data + g_str_rf_d_para[VolumeAddress].chr + DigitalVolumeValues[i,j] + "\r\n";
 				    save_data = save_data + g_str_rf_d_para[MicGainAddress].chr + DigitalMicGainValues[i,j] + "\r\n";
 
@@ -547,7 +547,7 @@ namespace CONF_IP
 				    // Reads four dot-ended fields: "10.0.0.5." gives "10", "0", "0", "5". A line
 				    // with fewer dots makes j -1 and Substring throws.
 				    for(int l=0;l<4;l++) {
-					    tb_de_ip[k, l] = data.Substring(i, j - i);
+					    destIpTexts[k, l] = data.Substring(i, j - i);
 					    i = j + 1;
 					    j = data.IndexOf(".", i);
 				    }
@@ -802,14 +802,14 @@ namespace CONF_IP
 				    // Assigned by position in rf_para, so reordering rf_para would silently swap
 				    // fields.
 				    p=0;
-				    cb_ch_class[i, m] = rf_para[p].para;
+				    ChannelClassValues[i, m] = rf_para[p].para;
 				    ChannelValues[i, m] = rf_para[++p].para;
-				    cb_tone[i, m] = rf_para[++p].para;
+				    ToneValues[i, m] = rf_para[++p].para;
 				    VolumeValues[i, m] = rf_para[++p].para;
-				    cb_sql[i, m] = rf_para[++p].para;
-				    cb_comp[i, m] = rf_para[++p].para;
+				    SquelchValues[i, m] = rf_para[++p].para;
+				    CompandValues[i, m] = rf_para[++p].para;
 				    ScramblerValues[i, m] = rf_para[++p].para;
-				    cb_power[i, m] = rf_para[++p].para;
+				    PowerValues[i, m] = rf_para[++p].para;
 				    RfGroupChangeValues[i, m] = rf_para[++p].para;
 				    RfToneExtValues[i, m] = rf_para[++p].para;
 				    RfDcsChangeValues[i, m] = rf_para[++p].para;
@@ -817,11 +817,11 @@ namespace CONF_IP
 				    RfScrambleFrequencyValues[i, m] = rf_para[++p].para;
 				    RfMicGainValues[i, m] = rf_para[++p].para;
 				    RfAgcValues[i, m] = rf_para[++p].para;
-				    cb_R_AGCT[i, m] = rf_para[++p].para;
+				    RfAgcTimeValues[i, m] = rf_para[++p].para;
 				    RfAlarmValues[i, m] = rf_para[++p].para;
 				    RfHangUpValues[i, m] = rf_para[++p].para;
 				    RfAtrValues[i, m] = rf_para[++p].para;
-				    cb_R_SILENT[i, m] = rf_para[++p].para;
+				    RfSilentValues[i, m] = rf_para[++p].para;
 				    RfMicGainDetailValues[i, m] = rf_para[++p].para;
 				    RfMicGainModeValues[i, m] = rf_para[++p].para;
 
@@ -852,8 +852,8 @@ namespace CONF_IP
 				    }
 
 				    DigitalChannelValues[i,m] = g_str_rf_d_para[ChannelAddress].para ;
-				    cb_D_sql[i,m] = g_str_rf_d_para[SquelchAddress].para ;
-				    cb_D_power[i,m] = g_str_rf_d_para[PowerAddress].para ;
+				    DigitalSquelchValues[i,m] = g_str_rf_d_para[SquelchAddress].para ;
+				    DigitalPowerValues[i,m] = g_str_rf_d_para[PowerAddress].para ;
 				    DigitalVolumeValues[i,m] = g_str_rf_d_para[VolumeAddress].para ;
 				    DigitalMicGainValues[i,m] = g_str_rf_d_para[MicGainAddress].para ;
 

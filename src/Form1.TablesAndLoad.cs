@@ -50,7 +50,7 @@ namespace CONF_IP
         public string[] set_gr_io_list = new string[] { "OFF", "ユニット　00", "ユニット　01", "ユニット　02", "ユニット　03", "ユニット　04" };
         string[] set_cb_ch_class = new string[] { "単信Ｌ", "単信Ｂ", "中継ＬＡ", "中継ＬＢ", "中継ＢＡ", "中継ＢＢ" };
 
-        string[,] tb_de_ip = new string[,] {
+        string[,] destIpTexts = new string[,] {
             { "192", "168", "0", "1" },
             { "192", "168", "0", "1" },
             { "192", "168", "0", "1" },
@@ -353,14 +353,14 @@ namespace CONF_IP
                 {
                     // Index 0 of rf_para holds CH_TYPE; the AD_* indices below start at 1 and must
                     // stay in step with the order of rf_para entries.
-                    cb_ch_class[i, j] = rf_para[0].def_val;
+                    ChannelClassValues[i, j] = rf_para[0].def_val;
                     ChannelValues[i, j] = rf_para[AD_CH].def_val;
-                    cb_tone[i, j] = rf_para[AD_TONE].def_val;
+                    ToneValues[i, j] = rf_para[AD_TONE].def_val;
                     VolumeValues[i, j] = rf_para[AD_VOL].def_val;
-                    cb_sql[i, j] = rf_para[AD_SQL].def_val;
-                    cb_comp[i, j] = rf_para[AD_COMP].def_val;
+                    SquelchValues[i, j] = rf_para[AD_SQL].def_val;
+                    CompandValues[i, j] = rf_para[AD_COMP].def_val;
                     ScramblerValues[i, j] = rf_para[AD_SCR].def_val;
-                    cb_power[i, j] = rf_para[AD_POWER].def_val;
+                    PowerValues[i, j] = rf_para[AD_POWER].def_val;
                     RfGroupChangeValues[i, j] = rf_para[AD_R_GR_CHG].def_val;
                     RfToneExtValues[i, j] = rf_para[AD_R_TN_EXT].def_val;
                     RfDcsChangeValues[i, j] = rf_para[AD_R_DCS_CHG].def_val;
@@ -368,11 +368,11 @@ namespace CONF_IP
                     RfScrambleFrequencyValues[i, j] = rf_para[AD_R_SCRF].def_val;
                     RfMicGainValues[i, j] = rf_para[AD_R_MG].def_val;
                     RfAgcValues[i, j] = rf_para[AD_R_AGC].def_val;
-                    cb_R_AGCT[i, j] = rf_para[AD_R_AGCT].def_val;
+                    RfAgcTimeValues[i, j] = rf_para[AD_R_AGCT].def_val;
                     RfAlarmValues[i, j] = rf_para[AD_R_ALM].def_val;
                     RfHangUpValues[i, j] = rf_para[AD_R_HUP].def_val;
                     RfAtrValues[i, j] = rf_para[AD_R_ATR].def_val;
-                    cb_R_SILENT[i, j] = rf_para[AD_R_SILENT].def_val;
+                    RfSilentValues[i, j] = rf_para[AD_R_SILENT].def_val;
                     RfMicGainDetailValues[i, j] = rf_para[AD_R_MGF].def_val;
                     RfMicGainModeValues[i, j] = rf_para[AD_R_MNF].def_val;
 
@@ -380,9 +380,9 @@ namespace CONF_IP
                     // matches the "CH" entry at index 0 of g_str_rf_d_para.
                     DigitalChannelValues[i, j] = g_str_rf_d_para[ChannelAddress].def_val;
                     DigitalVolumeValues[i, j] = g_str_rf_d_para[VolumeAddress].def_val;
-                    cb_D_sql[i, j] = g_str_rf_d_para[SquelchAddress].def_val;
+                    DigitalSquelchValues[i, j] = g_str_rf_d_para[SquelchAddress].def_val;
                     DigitalMicGainValues[i, j] = g_str_rf_d_para[MicGainAddress].def_val;
-                    cb_D_power[i, j] = g_str_rf_d_para[PowerAddress].def_val;
+                    DigitalPowerValues[i, j] = g_str_rf_d_para[PowerAddress].def_val;
 
                     WhoValues[i, j] = g_rf_def_tb_who;
                     VersionValues[i, j] = g_rf_def_tb_ver;

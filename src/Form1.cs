@@ -144,13 +144,13 @@ namespace CONF_IP
         /// are filled.
         /// </summary>
         public string[,] ChannelValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_ch_class = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_tone = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] ChannelClassValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] ToneValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] VolumeValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_sql = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_comp = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] SquelchValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] CompandValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] ScramblerValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_power = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] PowerValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] WhoValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] VersionValues = new string[CONF_NUM, GR_NUM_MAX];
 
@@ -165,11 +165,11 @@ namespace CONF_IP
         public string[,] RfScrambleFrequencyValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfMicGainValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfAgcValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_R_AGCT = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] RfAgcTimeValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfAlarmValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfHangUpValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfAtrValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_R_SILENT = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] RfSilentValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfMicGainDetailValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] RfMicGainModeValues = new string[CONF_NUM, GR_NUM_MAX];
 
@@ -204,12 +204,12 @@ namespace CONF_IP
         /// </summary>
         public string[,] DigitalChannelValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] DigitalVolumeValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_D_sql = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] DigitalSquelchValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] DigitalMicGainValues = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] cb_D_power = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] DigitalPowerValues = new string[CONF_NUM, GR_NUM_MAX];
        
-        public string[,] tb_D_who = new string[CONF_NUM, GR_NUM_MAX];
-        public string[,] tb_D_ver = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] DigitalWhoValues = new string[CONF_NUM, GR_NUM_MAX];
+        public string[,] DigitalVersionValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] UserCodeValues = new string[CONF_NUM, GR_NUM_MAX];
         public string[,] ScramblerCodeValues = new string[CONF_NUM, GR_NUM_MAX];
 

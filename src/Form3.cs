@@ -32,9 +32,9 @@ namespace CONF_IP
         private void Form3_Load(object sender, EventArgs e)
         {
             tbl = new string[][,] {
-                f1.cb_ch_class, f1.ChannelValues, f1.cb_tone, f1.VolumeValues, f1.cb_sql, f1.cb_comp, f1.ScramblerValues, f1.cb_power,
-                f1.RfGroupChangeValues, f1.RfToneExtValues, f1.RfDcsChangeValues, f1.RfDcsValues, f1.RfScrambleFrequencyValues, f1.RfMicGainValues, f1.RfAgcValues, f1.cb_R_AGCT,
-                f1.RfAlarmValues, f1.RfHangUpValues, f1.RfAtrValues, f1.cb_R_SILENT, f1.RfMicGainDetailValues, f1.RfMicGainModeValues, f1.WhoValues, f1.VersionValues
+                f1.ChannelClassValues, f1.ChannelValues, f1.ToneValues, f1.VolumeValues, f1.SquelchValues, f1.CompandValues, f1.ScramblerValues, f1.PowerValues,
+                f1.RfGroupChangeValues, f1.RfToneExtValues, f1.RfDcsChangeValues, f1.RfDcsValues, f1.RfScrambleFrequencyValues, f1.RfMicGainValues, f1.RfAgcValues, f1.RfAgcTimeValues,
+                f1.RfAlarmValues, f1.RfHangUpValues, f1.RfAtrValues, f1.RfSilentValues, f1.RfMicGainDetailValues, f1.RfMicGainModeValues, f1.WhoValues, f1.VersionValues
             };
             set_u_no = Form3.ShowValues(f1, ctl, tbl, F3_tb_U_NO, F3_tb_U_NAME, RF_TextChanged);
         }

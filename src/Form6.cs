@@ -30,7 +30,7 @@ namespace CONF_IP
         private void Form6_Load(object sender, EventArgs e)
         {
             tbl = new string[][,] {
-                f1.DigitalChannelValues, f1.DigitalVolumeValues, f1.cb_D_sql, f1.DigitalMicGainValues, f1.cb_D_power,
+                f1.DigitalChannelValues, f1.DigitalVolumeValues, f1.DigitalSquelchValues, f1.DigitalMicGainValues, f1.DigitalPowerValues,
                 f1.UserCodeValues, f1.ScramblerCodeValues, f1.WhoValues, f1.VersionValues
             };
             set_u_no = Form3.ShowValues(f1, ctl, tbl, F6_tb_U_NO, F6_tb_U_NAME, RF_TextChanged);

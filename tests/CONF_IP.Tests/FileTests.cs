@@ -53,7 +53,7 @@ namespace CONF_IP.Tests
                     ui.Main.Controls.Find("cb_A1_TYPE", true)[0].Text = "デジ簡";
                     ui.Main.RfHangUpValues[1, 0] = "2.0秒";
                     ui.Main.RfMicGainModeValues[1, 0] = "通常";
-                    ui.Main.cb_D_power[1, 0] = "2W";
+                    ui.Main.DigitalPowerValues[1, 0] = "2W";
                     ui.Main.UserCodeValues[1, 0] = "123";
                 });
                 ui.Click("bt_conf_save");
@@ -74,7 +74,7 @@ namespace CONF_IP.Tests
                 ui.Expect("デジ簡", () => ui.Main.Controls.Find("cb_A1_TYPE", true)[0].Text);
                 ui.Expect("2.0秒", () => ui.Main.RfHangUpValues[1, 0]);
                 ui.Expect("通常", () => ui.Main.RfMicGainModeValues[1, 0]);
-                ui.Expect("2W", () => ui.Main.cb_D_power[1, 0]);
+                ui.Expect("2W", () => ui.Main.DigitalPowerValues[1, 0]);
                 ui.Expect("123", () => ui.Main.UserCodeValues[1, 0]);
                 ui.Expect(true, () => ui.Main.chb_RF_4.Checked);
             }

@@ -212,29 +212,29 @@ namespace CONF_IP.Tests
             {
                 ui.Do(() =>
                 {
-                    ui.Main.cb_ch_class[0, 0] = "中継ＢＡ";
+                    ui.Main.ChannelClassValues[0, 0] = "中継ＢＡ";
                     ui.Main.ChannelValues[0, 0] = "07";
                     ui.Main.RfHangUpValues[0, 0] = "1.0秒";
                     ui.Main.RfDcsChangeValues[0, 0] = "108波";
                     ui.Main.RfDcsValues[0, 0] = "123";
                     ui.Main.RfScrambleFrequencyValues[0, 0] = "2.9KHz";
-                    ui.Main.cb_power[0, 0] = "L";
+                    ui.Main.PowerValues[0, 0] = "L";
                     ui.Main.RfMicGainModeValues[0, 0] = "通常";
                     ui.Main.RfMicGainValues[0, 0] = "2";
                 });
                 ui.Click("bt_A0_R0_SAVE");
                 Assert.Equal("設定完了", Ui.Answer());
-                ui.Do(() => { ui.Main.cb_ch_class[0, 0] = null; ui.Main.RfHangUpValues[0, 0] = null; ui.Main.RfDcsValues[0, 0] = null; });
+                ui.Do(() => { ui.Main.ChannelClassValues[0, 0] = null; ui.Main.RfHangUpValues[0, 0] = null; ui.Main.RfDcsValues[0, 0] = null; });
                 ui.Click("bt_A0_R0_READ");
                 Assert.Equal("読込完了", Ui.Answer());
                 // what 無線機プロパティ shows
-                ui.Expect("中継ＢＡ", () => ui.Main.cb_ch_class[0, 0]);
+                ui.Expect("中継ＢＡ", () => ui.Main.ChannelClassValues[0, 0]);
                 ui.Expect("07", () => ui.Main.ChannelValues[0, 0]);
                 ui.Expect("1.0秒", () => ui.Main.RfHangUpValues[0, 0]);
                 ui.Expect("108波", () => ui.Main.RfDcsChangeValues[0, 0]);
                 ui.Expect("123", () => ui.Main.RfDcsValues[0, 0]);
                 ui.Expect("2.9KHz", () => ui.Main.RfScrambleFrequencyValues[0, 0]);
-                ui.Expect("L", () => ui.Main.cb_power[0, 0]);
+                ui.Expect("L", () => ui.Main.PowerValues[0, 0]);
                 ui.Expect("通常", () => ui.Main.RfMicGainModeValues[0, 0]);
                 ui.Expect("2", () => ui.Main.RfMicGainValues[0, 0]);
                 ui.Expect("SPECIFIED LOW POWER RADIO", () => ui.Main.WhoValues[0, 0]);
@@ -251,7 +251,7 @@ namespace CONF_IP.Tests
                 {
                     ui.Main.Controls.Find("cb_A0_TYPE", true).OfType<ComboBox>().Single().Text = "デジ簡";
                     ui.Main.DigitalChannelValues[0, 0] = "300";
-                    ui.Main.cb_D_power[0, 0] = "5W";
+                    ui.Main.DigitalPowerValues[0, 0] = "5W";
                     ui.Main.DigitalMicGainValues[0, 0] = "M";
                     ui.Main.UserCodeValues[0, 0] = "300";
                     ui.Main.ScramblerCodeValues[0, 0] = "12345";
@@ -263,11 +263,11 @@ namespace CONF_IP.Tests
                 Assert.Equal("設定完了", Ui.Answer());
                 Assert.Equal("0C", unit.DValue[0]);
                 Assert.Equal("012C", unit.DValue[1]);
-                ui.Do(() => { ui.Main.DigitalChannelValues[0, 0] = null; ui.Main.cb_D_power[0, 0] = null; ui.Main.UserCodeValues[0, 0] = null; });
+                ui.Do(() => { ui.Main.DigitalChannelValues[0, 0] = null; ui.Main.DigitalPowerValues[0, 0] = null; ui.Main.UserCodeValues[0, 0] = null; });
                 ui.Click("bt_A0_R0_READ");
                 Assert.Equal("読込完了", Ui.Answer());
                 ui.Expect("12", () => ui.Main.DigitalChannelValues[0, 0]);
-                ui.Expect("5W", () => ui.Main.cb_D_power[0, 0]);
+                ui.Expect("5W", () => ui.Main.DigitalPowerValues[0, 0]);
                 ui.Expect("M", () => ui.Main.DigitalMicGainValues[0, 0]);
                 ui.Expect("300", () => ui.Main.UserCodeValues[0, 0]);
                 ui.Expect("12345", () => ui.Main.ScramblerCodeValues[0, 0]);

@@ -132,7 +132,7 @@ namespace CONF_IP.Tests
                 form6.Invoke((MethodInvoker)(() => power.Text = "5W"));
                 Ui.Close(form6);
                 Ui.Answer(DialogResult.Yes);
-                ui.Expect("5W", () => ui.Main.cb_D_power[0, 0]);
+                ui.Expect("5W", () => ui.Main.DigitalPowerValues[0, 0]);
                 ui.Expect(true, () => ui.Main.chb_RF_0.Checked);
             }
         }
