@@ -167,12 +167,9 @@ namespace CONF_IP
 		private bool ClientStart()
 		{
 			// 指定されたIPアドレス、ポート番号
-			int ip_int = int.Parse(DestinationIpComboBox.Text);
 			// The connection target is taken from the four octet boxes. The port comes from
-			// tb_des_port_no in ClientListen, so the numbers parsed from the combo box here are
-			// not used to connect.
+			// tb_des_port_no in ClientListen.
 			des_ip_ad = DestIpTextBoxes[0].Text + "." + DestIpTextBoxes[1].Text + "." + DestIpTextBoxes[2].Text + "." + DestIpTextBoxes[3].Text;
-			int port_int = Convert.ToInt32(DestinationIpComboBox.Text);
 			statusTextBox.Text = "接続要求";
 			MODE_CON = ConnectionKind.NET;
 			MODE = sts_mode.IP_START;
@@ -401,8 +398,7 @@ namespace CONF_IP
 							// before ">OK". cmd_cpy rejects it with a negative result, which ends
 							// the session in the END mode.
 							if(cmnd_tx_num == 0){
-								string	mnf =rcv_str_con.Substring(n-4,2);
-								if(cmd_cpy(mnf) < 0){
+								if(cmd_cpy(rcv_str_con.Substring(n-4,2)) < 0){
 									rx_buff = null;
 									rx_enable = 0;
 									MODE = sts_mode.END;

@@ -77,7 +77,7 @@ public partial class Form1:Form
 			return;
         }
 		//---------TCP Master PORT NO チェック・書込---------
-		TCP_D_PORT_NO = (int)System.Int32.Parse(tb_tcp_port.Text)+1;//文字列から整数に変換　argでnullエラー
+		TCP_D_PORT_NO = System.Int32.Parse(tb_tcp_port.Text)+1;//文字列から整数に変換　argでnullエラー
 		if((TCP_D_PORT_NO > 65535)||(TCP_D_PORT_NO < 0)){
 			MessageBox.Show("TCPポート番号が不正です。");
 			return;
@@ -139,7 +139,7 @@ public partial class Form1:Form
 		i = conf_no;
 		uIP_addr = 0;
 		for(ii=0;ii<4;ii++){
-			uIP_addr = uIP_addr + (uint)(conf_data[i].si_ip_add[ii] * ( (uint)( System.Math.Pow(256, (3-ii)) )));
+			uIP_addr = uIP_addr + conf_data[i].si_ip_add[ii] * (uint)System.Math.Pow(256, 3-ii);
 		}
 		if( ( uIP_addr >= 0x0A000000 && uIP_addr <= 0x0AFFFFFF) || ( uIP_addr >= 0xAC100000 && uIP_addr <= 0xAC1FFFFF ) || ( uIP_addr >= 0xC0A80000 && uIP_addr <= 0xC0A8FFFF ) ){
 		}
@@ -153,7 +153,7 @@ public partial class Form1:Form
 		i = conf_no;
 		uIP_addr = 0;
 		for(ii=0;ii<4;ii++){
-			uIP_addr = uIP_addr + (uint)(conf_data[i].si_gw[ii] * ( (uint)(System.Math.Pow(256, (3-ii)) )));
+			uIP_addr = uIP_addr + conf_data[i].si_gw[ii] * (uint)System.Math.Pow(256, 3-ii);
 		}
 		if( ( uIP_addr >= 0x0A000000 && uIP_addr <= 0x0AFFFFFF) || ( uIP_addr >= 0xAC100000 && uIP_addr <= 0xAC1FFFFF ) || ( uIP_addr >= 0xC0A80000 && uIP_addr <= 0xC0A8FFFF ) ){
 		}
@@ -194,7 +194,7 @@ public partial class Form1:Form
 		for(ii=0;ii<4;ii++){
 			uIP_addr = 0;		
 			for(iii=0;iii<4;iii++){
-				uIP_addr = uIP_addr + (uint)(conf_data[i].si_ip_add[iii] * ( (uint)(System.Math.Pow(256, (3-iii)) )));
+				uIP_addr = uIP_addr + conf_data[i].si_ip_add[iii] * (uint)System.Math.Pow(256, 3-iii);
 			}
 			// The gateway must be on the unit's own subnet: every octet of the address and of the
 			// gateway must match under the mask.
@@ -272,11 +272,9 @@ public partial class Form1:Form
 		MessageBoxButtons.YesNoCancel,
 		MessageBoxIcon.Exclamation,
 		MessageBoxDefaultButton.Button1);
-		int chk = 0;
 		if (result == DialogResult.Yes) {
 			// A return value of -1 from saving keeps the form open.
-			chk = conf_save();
-			if(chk == -1){
+			if(conf_save() == -1){
 				e.Cancel = true;
 				return;
 			}
@@ -325,9 +323,7 @@ public partial class Form1:Form
 		range = cb_comport.SelectedItem.ToString().Substring(0,i);
 		serialPort.PortName = range;
 		//---ボーレートセット
-		BuadRateItem buad_rate_item;
-		buad_rate_item = (BuadRateItem)baudRateComboBox.SelectedItem;
-		serialPort.BaudRate = buad_rate_item.BAUDRATE;
+		serialPort.BaudRate = ((BuadRateItem)baudRateComboBox.SelectedItem).BAUDRATE;
 		// --シリアルポート初期設定
 		serialPort.DataBits = 8;
 		serialPort.Parity = System.IO.Ports.Parity.None;
@@ -723,9 +719,7 @@ public partial class Form1:Form
 						i = rx_buff.IndexOf(">OK\r\n");
 						if(i > -1){
 							if(cmnd_tx_num == 0){
-								string s10;
-								s10 = rx_buff.Substring(i-4,2);
-								if(cmd_cpy(s10) < 0){
+								if(cmd_cpy(rx_buff.Substring(i-4,2)) < 0){
 									rx_buff = null;
 									rx_enable = 0;
 									MODE = sts_mode.END;
@@ -968,11 +962,9 @@ public partial class Form1:Form
 				}
 
 				Delegate_RcvDataToTextBox del = new Delegate_RcvDataToTextBox(RcvDataToTextBox);
-				object[] objArray = new object[1];
-				objArray[0] = send_st;
 				// The status text is applied on the UI thread. send_st stays null when a case sets
 				// no status.
-				this.Invoke(del,objArray);
+				this.Invoke(del,send_st);
 			}
 			else{
 				// ノイズ除去

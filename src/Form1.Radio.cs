@@ -26,7 +26,7 @@ namespace CONF_IP
 				// Each field is a fixed-width slice starting right after its marker, para_num
 				// characters long. A reply that holds the marker but ends too soon makes Substring
 				// throw instead of giving the format error.
-				DigitalRfParameterValues[loop ,conf_no, RfIndex] =  rf_read_string.Substring(p1 + find.Length, (int)g_str_rf_d_para[loop].para_num);
+				DigitalRfParameterValues[loop ,conf_no, RfIndex] =  rf_read_string.Substring(p1 + find.Length, g_str_rf_d_para[loop].para_num);
 			}
 			// The hex fields are turned into zero-padded decimal for the screen: hex "01FF"
 			// becomes 511, shown as "511". Rf_para_Set accepts the user code only in 0..511 and

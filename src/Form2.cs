@@ -219,8 +219,8 @@ namespace CONF_IP
                     ui_chk_data += (uint)(Convert.ToByte(tb_si_ip[ii].Text) * Math.Pow(256, 3 - ii));
                 }
                 //*** Default Gateway CHECK ***/
-                ip_chk_data[jj] = (byte)((int)Convert.ToByte(tb_si_ip[jj].Text) & Convert.ToByte(tb_si_mk[jj].Text));
-                gw_chk_data[jj] = (byte)((int)Convert.ToByte(tb_si_gw[jj].Text) & Convert.ToByte(tb_si_mk[jj].Text));
+                ip_chk_data[jj] = (byte)(Convert.ToByte(tb_si_ip[jj].Text) & Convert.ToByte(tb_si_mk[jj].Text));
+                gw_chk_data[jj] = (byte)(Convert.ToByte(tb_si_gw[jj].Text) & Convert.ToByte(tb_si_mk[jj].Text));
                 if (ip_chk_data[jj] != gw_chk_data[jj])
                 {
                     MessageBox.Show("デフォルトゲートウェイ設定エラーです。");
