@@ -47,7 +47,7 @@ namespace CONF_IP
                  // The peer address is compared with every other unit's own address (units 0-4),
                  // and the unit being shown is skipped. Convert.ToByte throws on text that is not
                  // a number from 0 to 255.
-                 for (di_no=0; di_no<5; di_no++)
+                 for (di_no=0; di_no<CONF_NUM; di_no++)
                  {
                     if( di_no!=conf_st)
                     {
@@ -183,7 +183,7 @@ namespace CONF_IP
 
             }
             // The command tables of all five units are cleared, not just the one being read.
-            for(int j = 0; j < 5; j++) {
+            for(int j = 0; j < CONF_NUM; j++) {
                 conf_data[j].set_cmd = new String[32];
             }
                     {

@@ -37,7 +37,7 @@ namespace CONF_IP
             
 
             /* config data setting */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 conf_data[i].si_ip_add = new byte[4];
                 conf_data[i].si_mask = new byte[4];
@@ -105,7 +105,7 @@ namespace CONF_IP
             }
 
             /* SI,グループ,入出力設定 */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 gr_r_array[0, i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
                 io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
@@ -136,7 +136,7 @@ namespace CONF_IP
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 for (j = 0; j < 2; j++)
                 {
@@ -152,22 +152,22 @@ namespace CONF_IP
                 }
             }
 
-            for (i = 0; i < 1; i++)
+            for (i = 0; i < RF_NUM; i++)
             {
-                for (j = 0; j < 1; j++)
+                for (j = 0; j < GR_NUM; j++)
                 {
-                    for (k = 0; k < 5; k++)
+                    for (k = 0; k < CONF_NUM; k++)
                     {
                         r_gr_array[i, j, k] = 255;
                     }
                 }
             }
 
-            for (i = 0; i < 1; i++)
+            for (i = 0; i < RF_NUM; i++)
             {
-                for (j = 0; j < 1; j++)
+                for (j = 0; j < GR_NUM; j++)
                 {
-                    for (k = 0; k < 5; k++)
+                    for (k = 0; k < CONF_NUM; k++)
                     {
                         gr_list_array[i, j, k] = 255;
                     }
@@ -291,7 +291,7 @@ namespace CONF_IP
             }
 
             /* Check group number correct or not */
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
                 for (i = 0; i < pb_num; i++)
                 {
@@ -304,9 +304,9 @@ namespace CONF_IP
             }
 
             /* set logic array */
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (i = 0; i < 5; i++)
+                for (i = 0; i < CONF_NUM; i++)
                 {
                     if (gr_r_array[h, i] != 255)
                     {
@@ -318,12 +318,12 @@ namespace CONF_IP
             }
 
             /* check logic array */
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
                 for (i = 0; i < pb_num; i++)
                 {
                     st = 255;
-                    for (j = 0; j < 1; j++)
+                    for (j = 0; j < GR_NUM; j++)
                     {
                         /* check other sets with 1 and 255 */
                         if ((r_gr_array[h, j, i] != 0) && (r_gr_array[h, j, i] != 255))
@@ -349,9 +349,9 @@ namespace CONF_IP
             }
 
             /* check logic */
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (j = 0; j < 1; j++)
+                for (j = 0; j < GR_NUM; j++)
                 {
                     st = 0;
                     for (i = 0; i < pb_num; i++)
@@ -363,7 +363,7 @@ namespace CONF_IP
                     }
                     // A group of one member has no peer to talk to, so exactly one member is
                     // rejected. Zero members passes.
-                    if ((st > 5) || (st == 1))
+                    if ((st > CONF_NUM) || (st == 1))
                     {                        
                         MessageBox.Show("無線機" + h.ToString() + "\nグループ設定エラーです。");
                         return;
@@ -403,7 +403,7 @@ namespace CONF_IP
             }
 
             /* calc di address */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 for (j = 0; j < 4; j++)
                 {
@@ -418,11 +418,11 @@ namespace CONF_IP
                 }
                 conf_data[i].di_tcp_port_no[8] = (UInt16)(TCP_D_PORT_NO);
             }
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (l = 0; l < 1; l++)
+                for (l = 0; l < GR_NUM; l++)
                 {
-                    for (i = 0; i < 5; i++)
+                    for (i = 0; i < CONF_NUM; i++)
                     {
                         if (r_gr_array[h, l, i] == 0)
                         {
@@ -432,12 +432,12 @@ namespace CONF_IP
                 }
             }
 
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (i = 0; i < 1; i++)
+                for (i = 0; i < GR_NUM; i++)
                 {
                     n = 0;
-                    for (k = 0; k < 5; k++)
+                    for (k = 0; k < CONF_NUM; k++)
                     {
                         if (r_gr_array[h, i, k] == 0)
                         {
@@ -448,11 +448,11 @@ namespace CONF_IP
                 }
             }
 
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (i = 0; i < 1; i++)
+                for (i = 0; i < GR_NUM; i++)
                 {
-                    for (j = 0; j < 5; j++)
+                    for (j = 0; j < CONF_NUM; j++)
                     {
                         if (gr_list_array[h, i, j] != 255)
                         {
@@ -462,14 +462,14 @@ namespace CONF_IP
                             // itself. For example, with members {0,2,3} and j = 1, unit 2 gets
                             // di_add[0] = 0 and di_add[2] = 3. m still advances over empty slots,
                             // so positions follow the list order.
-                            while (k < 5) /* 1-2-3-4 ... total 5 item 4 times */
+                            while (k < CONF_NUM) /* 1-2-3-4 ... total 5 item 4 times */
                             {
                                 if (k == j)
                                 {
                                     k++;
                                     // When j is the last index, skipping it ends the walk before
                                     // gr_list_array is indexed at 5.
-                                    if (k == 5)
+                                    if (k == CONF_NUM)
                                     {
                                         break;
                                     }
@@ -486,11 +486,11 @@ namespace CONF_IP
                 }
             }
 
-            for (h = 0; h < 1; h++)
+            for (h = 0; h < RF_NUM; h++)
             {
-                for (i = 0; i < 1; i++)
+                for (i = 0; i < GR_NUM; i++)
                 {
-                    for (j = 0; j < 5; j++)
+                    for (j = 0; j < CONF_NUM; j++)
                     {
                         if (gr_list_array[h, i, j] != 255)
                         {
@@ -505,7 +505,7 @@ namespace CONF_IP
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 for (j = 0; j < 8; j++)
                 {
@@ -547,7 +547,7 @@ namespace CONF_IP
             }
 
             /* Array of SI and group set command */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 conf_data[i].si_set_cmd[0] = "si ip," + conf_data[i].si_ip_add[0].ToString("D3") + "," + conf_data[i].si_ip_add[1].ToString("D3") + "," + conf_data[i].si_ip_add[2].ToString("D3") + "," + conf_data[i].si_ip_add[3].ToString("D3") + "\r";
                 conf_data[i].si_set_cmd[1] = "si mk," + conf_data[i].si_mask[0].ToString("D3") + "," + conf_data[i].si_mask[1].ToString("D3") + "," + conf_data[i].si_mask[2].ToString("D3") + "," + conf_data[i].si_mask[3].ToString("D3") + "\r";
@@ -560,7 +560,7 @@ namespace CONF_IP
             }
 
             /* Array of DI set command */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 for (j = 0; j < 8; j++)
                 {
@@ -593,7 +593,7 @@ namespace CONF_IP
             }
 
             /* Set array for all set command of SI DI */
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 // cmnd_line_num is reset for every unit but ends at the same count each time: 2
                 // radios x 4 peers x 3 commands plus 2 = 26 lines. The log loop relies on this
@@ -628,7 +628,7 @@ namespace CONF_IP
                 // Writing null truncates the log file, so each run starts with an empty file
                 // before the appends.
                 System.IO.File.WriteAllText(subDirectory_date, null);                
-                for (i = 0; i < 5; i++)
+                for (i = 0; i < CONF_NUM; i++)
                 {
                     System.IO.File.AppendAllText(subDirectory_date, "AD_NO_" + i.ToString() + "\n");
                     for (j = 0; j < cmnd_line_num; j++)

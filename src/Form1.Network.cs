@@ -754,7 +754,7 @@ namespace CONF_IP
 					statusTextBox.Text = "切断";
 				}
 			}
-			for(int i = 0 ; i < 5 ; i ++){
+			for(int i = 0 ; i < CONF_NUM ; i ++){
 				chb_lk_info[i].Checked = false;
 			}
 		}
@@ -819,7 +819,7 @@ namespace CONF_IP
 			for(int i = 0 ; i < 4 ; i ++){
 				DestIpTextBoxes[i].Text = siIpTexts[ip_no,i];
 			}
-			for(no_chk = 0 ; no_chk < 5 ; no_chk++){
+			for(no_chk = 0 ; no_chk < CONF_NUM ; no_chk++){
 				if(no_chk == ip_no){
 					tb_u_name[no_chk].Enabled = true;
 						for(int i = 0 ; i < 4 ; i ++){
@@ -854,7 +854,7 @@ namespace CONF_IP
 
 			}
 			DestinationIpComboBox.SelectedIndex=0;
-			for(int no_chk = 0 ;no_chk < 5 ; no_chk ++){
+			for(int no_chk = 0 ;no_chk < CONF_NUM ; no_chk ++){
 				if(no_chk < pb_num){
 					dummy_cb_r0[no_chk] = "ON";
 					ioComboBoxes[no_chk].Enabled = true;
@@ -915,7 +915,7 @@ namespace CONF_IP
 		{
 			// The buffers for all five units are recreated before every read, which discards
 			// earlier results.
-			for(int i = 0 ; i < 5 ; i ++){
+			for(int i = 0 ; i < CONF_NUM ; i ++){
 				conf_view[i].si_ip_add = new string[4];
 				conf_view[i].si_mask = new string[4];
 				conf_view[i].si_gw = new string[4];

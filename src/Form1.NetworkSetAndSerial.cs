@@ -22,7 +22,7 @@ public partial class Form1:Form
 		byte[] gw_ad = {0, 0, 0, 0};
 
 		// 構造体メモリ確保
-		for(i=0;i<5;i++){
+		for(i=0;i<CONF_NUM;i++){
 			conf_data[i].si_ip_add = new byte[4];
 			conf_data[i].si_mask = new byte[4];
 			conf_data[i].si_gw = new byte[4];
@@ -84,7 +84,7 @@ public partial class Form1:Form
         }
 
 //		------共通の配列作成------
-		for(i=0;i<5;i++){
+		for(i=0;i<CONF_NUM;i++){
 			gr_r_array[0,i] = chr_exchg.GroupStateToNumber(dummy_cb_r0[i]);
 			io_array[i] = chr_exchg.GroupStateToNumber(ioComboBoxes[i].Text);
 			gr_r_array_s[0,i] = chr_exchg.GroupStateToCode(dummy_cb_r0[i]);
@@ -110,7 +110,7 @@ public partial class Form1:Form
 		}
 
 		//------相手アドレスとポート番号初期化------
-		for(i=0;i<5;i++){
+		for(i=0;i<CONF_NUM;i++){
 			for(ii=0;ii<2;ii++){
 				conf_data[i].rf_conf[ii].gr_no = 255;
 				for(iii=0;iii<4;iii++){
@@ -120,16 +120,16 @@ public partial class Form1:Form
 				}
 			}
 		}
-		for(i=0;i<1;i++){
-			for(ii=0;ii<1;ii++){
-				for(iii=0;iii<5;iii++){
+		for(i=0;i<RF_NUM;i++){
+			for(ii=0;ii<GR_NUM;ii++){
+				for(iii=0;iii<CONF_NUM;iii++){
 					r_gr_array[i,ii,iii] = 255;
 				}
 			}
 		}
-		for(i=0;i<1;i++){
-			for(ii=0;ii<1;ii++){
-				for(iii=0;iii<5;iii++){
+		for(i=0;i<RF_NUM;i++){
+			for(ii=0;ii<GR_NUM;ii++){
+				for(iii=0;iii<CONF_NUM;iii++){
 					gr_list_array[i,ii,iii] = 255;
 				}
 			}

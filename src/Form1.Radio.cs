@@ -118,12 +118,12 @@ namespace CONF_IP
 		{
 			int p1, p2 ;
 			string find  ;
-			string[] pr_nm = new string[22] ;
+			string[] pr_nm = new string[RF_PARA_RD_EXT_NUM] ;
 			int loop ;
 			int para_ch = 21 ;
 			
 			
-			for(loop = 0; loop < 22 ;loop ++)
+			for(loop = 0; loop < RF_PARA_RD_EXT_NUM ;loop ++)
 			{
 				pr_nm[loop] = rf_para[loop].def_val ;
 			}

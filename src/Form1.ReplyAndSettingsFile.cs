@@ -217,7 +217,7 @@ namespace CONF_IP
 		
 		    // Fresh 4-element arrays for each unit; the loop below fills them from the form's
 		    // octet texts.
-		    for(i=0;i<5;i++) {
+		    for(i=0;i<CONF_NUM;i++) {
 			    conf_view[i].si_ip_add = new string[4];
 			    conf_view[i].si_mask = new string[4];
 			    conf_view[i].si_gw = new string[4];
@@ -268,7 +268,7 @@ namespace CONF_IP
 		    }
 
 
-		    for(i=0;i<5;i++)
+		    for(i=0;i<CONF_NUM;i++)
 		    {
 			    for(j=0;j<4;j++)
 			    {
@@ -291,7 +291,7 @@ namespace CONF_IP
 		    save_data = save_data + "TCP_PORT=" + tb_tcp_port.Text + "\r\n";
 		    save_data = save_data + "UDP_PORT=" + tb_udp_port.Text + "\r\n";
 
-		    for(i=0;i<5;i++) {  //IP5000接続局数
+		    for(i=0;i<CONF_NUM;i++) {  //IP5000接続局数
 			    save_data = save_data + "AD" + i + "\r\n";
 			    save_data = save_data + "NAME=" + tb_u_name[i].Text + "\r\n";
 			    save_data = save_data + "DE_IP_AD=";
@@ -322,11 +322,11 @@ namespace CONF_IP
 			    save_data = save_data + "IO_CONF=" + conf_view[i].io_conf + "\r\n";
 		    }
 
-		    // One radio channel per unit (j < 1). RF_NO1 exists only in the loader's search table.
-		    for(i=0;i<5;i++) {
+		    // One radio channel per unit (j < RF_NUM). RF_NO1 exists only in the loader's search table.
+		    for(i=0;i<CONF_NUM;i++) {
 			    save_data = save_data + "RF_CONF" + i + "\r\n";
 			    save_data = save_data + "RF_TYPE=" + cb_type[i].Text + "\r\n";
-			    for(j=0;j<1;j++) {
+			    for(j=0;j<RF_NUM;j++) {
 				    save_data = save_data + "RF_NO" + j + "\r\n";
 				    // Parse failures and values above 511 both reject the user code. A ushort is
 				    // never below zero, so the lower-bound check never fires.
@@ -406,7 +406,7 @@ namespace CONF_IP
 		    string[] search_r_no_AD = new string[6] {"RF_CONF0", "RF_CONF1", "RF_CONF2", "RF_CONF3", "RF_CONF4", "RF_CONF5"};
 		    string[] search_r_no = new string[2] {"RF_NO0", "RF_NO1"};
 		
-		    for(i=0;i<5;i++) {
+		    for(i=0;i<CONF_NUM;i++) {
 			    conf_view[i].si_ip_add = new string[4];
 			    conf_view[i].si_mask = new string[4];
 			    conf_view[i].si_gw = new string[4];
@@ -512,7 +512,7 @@ namespace CONF_IP
 		    }
 		    tb_udp_port.Text = data.Substring(i, j - i);
 
-		    for(k=0;k<5;k++) {	//IP5000接続局数
+		    for(k=0;k<CONF_NUM;k++) {	//IP5000接続局数
 			    i=data.IndexOf(search_ad[k], 0);
 			    if( i < 0 ) {
 				    MessageBox.Show("ファイルフォーマットが違います。");
@@ -696,7 +696,7 @@ namespace CONF_IP
 		    // boxes.
 		    Io_conf_rd_chk();
 
-		    for(i=0;i<5;i++) {
+		    for(i=0;i<CONF_NUM;i++) {
 			    for(j=0;j<4;j++) {
 				    tb_si_ip_view[i,j].Text = conf_view[i].si_ip_add[j];
 				    siIpTexts[i,j] = conf_view[i].si_ip_add[j];
@@ -710,7 +710,7 @@ namespace CONF_IP
 			    ioComboBoxes[i].Text = conf_view[i].io_conf;
 		    }
 		
-		    for(i=0;i<5;i++) {
+		    for(i=0;i<CONF_NUM;i++) {
 			    int st_pos;
 			    int p;
 		    
@@ -738,7 +738,7 @@ namespace CONF_IP
 			    }
 			    cb_type[i].Text = data.Substring(j, k - j);
 		    
-			    for(int m=0;m<1;m++) { //チャンネル数(1ch)
+			    for(int m=0;m<RF_NUM;m++) { //チャンネル数(1ch)
 				    j=data.IndexOf(search_r_no[m], j);
 				    if( j < 0 ) {
 					    MessageBox.Show("ファイルフォーマットが違います。");
@@ -864,7 +864,7 @@ namespace CONF_IP
 		    cb_des_ip_ad_SC_Process();
 
 		    //チェックボックスCHECK【反映on】
-		    for(i=0;i<5;i++) {
+		    for(i=0;i<CONF_NUM;i++) {
 			    chb_net[i].Checked = true;
 			    chb_link[i].Checked = true;
 			    chb_rf[i].Checked = true;

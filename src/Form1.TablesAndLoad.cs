@@ -169,7 +169,7 @@ namespace CONF_IP
         int PR_AD_TR = 26;
         int PR_AD_UT = 27;
 
-        string[, ,] DigitalRfParameterValues = new string[RF_D_PARA_NUM, 5, 1];
+        string[, ,] DigitalRfParameterValues = new string[RF_D_PARA_NUM, CONF_NUM, RF_NUM];
 
 
 
@@ -337,7 +337,7 @@ namespace CONF_IP
 
             int i, j;
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 for (j = 0; j < 4; j++)
                 {
@@ -347,9 +347,8 @@ namespace CONF_IP
                     siPrimaryDnsTexts[i, j] = def_si_pd[i, j];
                     siSecondaryDnsTexts[i, j] = def_si_sd[i, j];
                 }
-                // The second dimension of these per-unit arrays is 1, so this inner loop runs
-                // exactly once per unit.
-                for (j = 0; j < 1; j++)
+                // Each unit has RF_NUM radios, so this inner loop runs exactly once per unit.
+                for (j = 0; j < RF_NUM; j++)
                 {
                     // Index 0 of rf_para holds CH_TYPE; the AD_* indices below start at 1 and must
                     // stay in step with the order of rf_para entries.
@@ -397,7 +396,7 @@ namespace CONF_IP
             }
             // CONF_VIEW entries are filled in place through the array index, so the nine-slot
             // sub-arrays are created on the stored elements themselves.
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 conf_view[i].di_name = new string[9];
                 conf_view[i].di_ip_add = new string[9, 4];
@@ -405,13 +404,13 @@ namespace CONF_IP
                 conf_view[i].di_up = new string[9];
                 conf_view[i].di_rf_typ = new string[9];
             }
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 dummy_cb_r0[i] = "OFF";
             }
             // Each unit's I/O selector lists "OFF" plus every unit except itself: for unit i, list
             // entry i + 1 is skipped, so unit 0 gets "OFF" and units 01 to 04.
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 ioComboBoxes[i].Items.Clear();
                 for (j = 0; j < set_gr_io_list.Length; j++)
@@ -433,7 +432,7 @@ namespace CONF_IP
                 ioComboBoxes[i].SelectedIndex = 0;
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 ioComboBoxes[i].SelectedIndex = 0;
             }
@@ -524,7 +523,7 @@ namespace CONF_IP
         {
             int i;
             int err = 0;
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < CONF_NUM; i++)
             {
                 switch (conf_view[i].io_conf)
                 {

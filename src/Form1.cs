@@ -23,9 +23,8 @@ namespace CONF_IP
         public const int CONF_NUM = 5;
         public const int GR_NUM = 1;
         /// <summary>
-        /// Sizes rf_set_cmd, rf_para, g_str_rf_d_para and the middle dimension of
-        /// DigitalRfParameterValues. With the value 1, index 0 is the only valid index into each of
-        /// them.
+        /// Radios per unit: sizes the last dimension of DigitalRfParameterValues and bounds the
+        /// loops over RfIndex. With the value 1, index 0 is the only valid index.
         /// </summary>
         public const int RF_NUM = 1;
         /// <summary>

@@ -241,7 +241,7 @@ namespace CONF_IP
             // The check box for this unit is set, and all five link check boxes are set as well.
             // Five matches the unit numbers 0 to 4 handled in Form2_Load.
             f1.chb_net[Convert.ToByte(set_u_no)].Checked = true;
-            for (dx = 0; dx < 5; dx++)
+            for (dx = 0; dx < Form1.CONF_NUM; dx++)
             {
                 f1.chb_link[dx].Checked = true;
             }

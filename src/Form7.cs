@@ -137,9 +137,8 @@ namespace CONF_IP
         {
             int looper;
 
-            // Clears all five link checkboxes on the main screen: four radio links and one
-            // terminal link.
-            for (looper = 0; looper < 5; looper++)
+            // Clears the link-information check box of every unit on the main screen.
+            for (looper = 0; looper < Form1.CONF_NUM; looper++)
             {
                 f1.chb_lk_info[looper].Checked = false;
             }
