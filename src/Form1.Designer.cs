@@ -149,7 +149,7 @@ namespace CONF_IP
             // 
             // serialPort
             // 
-            this.serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.sio1_DataReceived);
+            this.serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort_DataReceived);
             // 
             // bw_tx
             // 
@@ -414,7 +414,7 @@ namespace CONF_IP
             this.DestinationIpComboBox.Name = "DestinationIpComboBox";
             this.DestinationIpComboBox.Size = new System.Drawing.Size(55, 20);
             this.DestinationIpComboBox.TabIndex = 59;
-            this.DestinationIpComboBox.SelectedIndexChanged += new System.EventHandler(this.cb_des_ip_ad_SelectedIndexChanged);
+            this.DestinationIpComboBox.SelectedIndexChanged += new System.EventHandler(this.DestinationIpComboBox_SelectedIndexChanged);
             // 
             // bt_conf_save
             // 

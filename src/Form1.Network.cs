@@ -138,7 +138,7 @@ namespace CONF_IP
 					gb_link.Enabled =true;
 					cb_gr_str.Enabled =true;
 					DestinationIpComboBox.Enabled =true;
-					cb_des_ip_ad_SC_Process();
+					DestinationIpComboBox_SC_Process();
 				}
 			}
 		}
@@ -732,7 +732,7 @@ namespace CONF_IP
 				gb_link.Enabled =true;
 				cb_gr_str.Enabled =true;
 				DestinationIpComboBox.Enabled =true;
-				cb_des_ip_ad_SC_Process();
+				DestinationIpComboBox_SC_Process();
 				StopSock();
 			}else if(MODE_CON == ConnectionKind.SIO){
 				if(serialPort.IsOpen){
@@ -802,12 +802,12 @@ namespace CONF_IP
 		}
 
 
-		private void cb_des_ip_ad_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void DestinationIpComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			cb_des_ip_ad_SC_Process();
+			DestinationIpComboBox_SC_Process();
 		}
 
-		private void cb_des_ip_ad_SC_Process()
+		private void DestinationIpComboBox_SC_Process()
 		{
 
 			int		no_chk,ip_no;

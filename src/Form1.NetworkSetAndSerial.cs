@@ -361,7 +361,7 @@ public partial class Form1:Form
 	//***********************************************************************
 	//				   シリアルポートデータ受信
 	//***********************************************************************
-	private void sio1_DataReceived(object sender ,SerialDataReceivedEventArgs e)
+	private void serialPort_DataReceived(object sender ,SerialDataReceivedEventArgs e)
 	{
 		string send_st = null;
 		int i, ii;

@@ -861,7 +861,7 @@ namespace CONF_IP
 		    }
 
 		    // Runs after every unit's fields are filled in, so it sees the loaded values.
-		    cb_des_ip_ad_SC_Process();
+		    DestinationIpComboBox_SC_Process();
 
 		    //チェックボックスCHECK【反映on】
 		    for(i=0;i<CONF_NUM;i++) {

@@ -291,9 +291,9 @@ namespace CONF_IP
             this.timer1.Stop();
             this.Text = Application.ProductName;
             SortedList<int, String> com_list = new SortedList<int, string>();
-            int el;
-            ManagementClass t = new ManagementClass("Win32_PnPEntity");
-            foreach (ManagementObject item in t.GetInstances())
+            int com_no;
+            ManagementClass pnp_entity = new ManagementClass("Win32_PnPEntity");
+            foreach (ManagementObject item in pnp_entity.GetInstances())
             {
                 String name = (String)item.GetPropertyValue("Name");
                 if (name != null && name.IndexOf("(COM") >= 0)
@@ -308,11 +308,11 @@ namespace CONF_IP
                         String num = name.Substring(p);
                         num = num.Replace("(COM", "");
                         num = num.Replace(")", "");
-                        el = int.Parse(num);
+                        com_no = int.Parse(num);
                         String valstr = name.Substring(0, p - 1);
                         // SortedList.Add throws on a duplicate key, so two devices reporting the
                         // same COM number would abort loading the form.
-                        com_list.Add(el, valstr);
+                        com_list.Add(com_no, valstr);
                     }
                 }
             }
@@ -448,10 +448,10 @@ namespace CONF_IP
             }
             // The handler is detached while the index is set so the selection event does not fire
             // during setup; the processing is then run once directly below.
-            DestinationIpComboBox.SelectedIndexChanged -= new System.EventHandler(this.cb_des_ip_ad_SelectedIndexChanged);
+            DestinationIpComboBox.SelectedIndexChanged -= new System.EventHandler(this.DestinationIpComboBox_SelectedIndexChanged);
             DestinationIpComboBox.SelectedIndex = 0;
-            DestinationIpComboBox.SelectedIndexChanged += new System.EventHandler(this.cb_des_ip_ad_SelectedIndexChanged);
-            cb_des_ip_ad_SC_Process();
+            DestinationIpComboBox.SelectedIndexChanged += new System.EventHandler(this.DestinationIpComboBox_SelectedIndexChanged);
+            DestinationIpComboBox_SC_Process();
 
             baudRateComboBox.Items.Clear();
             // A new BuadRateItem is created for each rate so that each combo box entry holds its
